@@ -1,0 +1,291 @@
+using System;
+using ApplicationLogicComponent.DataBridge;
+using ObjectLibrary.BusinessObjects;
+using DataAccessComponent.DataManager;
+using DataAccessComponent.DataManager.Readers;
+using DataAccessComponent.DataManager.Writers;
+using DataAccessComponent.StoredProcedureManager.DeleteProcedures;
+using DataAccessComponent.StoredProcedureManager.FetchProcedures;
+using DataAccessComponent.StoredProcedureManager.InsertProcedures;
+using DataAccessComponent.StoredProcedureManager.UpdateProcedures;
+
+namespace ApplicationLogicComponent.DataOperations
+{
+	/// <summary>
+	/// This class contains the methods used by the Business Logic Layer (BLL) for performing 
+	/// various types of operations on business objects of type MoneyField.  The methods in this class
+	/// use stored procedures only and do not use ad hoc SQL strings to perform their operations.
+	/// </summary>
+	public class MoneyFieldMethods
+	{
+		/********************************************************************/
+		#region Constructors
+		/********************************************************************/
+		/// <summary>
+		/// Class constructor which accepts a DataManager object as a parameter.
+		/// </summary>
+		/// <param name="dataManagerArg">A DataManager object for the desired data source.</param>
+		public MoneyFieldMethods(DataAccessComponent.DataManager.DataManager dataManagerArg)
+		{
+			// The manager is stored as given with no null check, so a null argument only fails
+			// later, when an operation reaches DataManager.MoneyFieldManager.
+			DataManager = dataManagerArg;
+		}
+		#endregion
+		/********************************************************************/
+		#region Private Member Variables
+		/********************************************************************/
+		/// <summary>
+		/// A DataManager object for data access.
+		/// </summary>
+		private DataAccessComponent.DataManager.DataManager dataManager;
+		#endregion
+		/********************************************************************/
+		#region Internal Methods For Performing Operations
+		/********************************************************************/
+		/// <summary>
+		/// Internal method for deleting an object.
+		/// </summary>
+		/// <param name="parameters">
+		/// Polymorphic object containing parameters necessary for performing the operation.
+		/// </param>
+		/// <param name="dataConnector">
+		/// DataConnector object that is open and ready for use.
+		/// </param>
+		/// <returns>
+		/// Polymorphic object containing values returned from the operation.
+		/// </returns>
+		internal PolymorphicObject DeleteMoneyField(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+		{
+			// Every operation returns this object even when nothing ran, so callers must check
+			// which member is set before reading it.
+			PolymorphicObject returnValues = new PolymorphicObject();  // Stores returned parameters
+			DeleteMoneyFieldStoredProcedure storedProcedure = null;
+			// Make sure we have an open connector
+			if( dataConnector != null && dataConnector.Connected )
+			{
+				// parameters must hold at least one entry, because index 0 is read without a count
+				// check. The "as" test treats both a null value and a non-MoneyField value as no
+				// input.
+				if( parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.MoneyField != null )
+				{
+					ObjectLibrary.BusinessObjects.MoneyField businessObject = (ObjectLibrary.BusinessObjects.MoneyField)parameters[0].ObjectValue;
+					if( businessObject != null )
+					{
+						storedProcedure = MoneyFieldWriterBase.CreateDeleteMoneyFieldStoredProcedure(businessObject);
+					}
+				}
+				// If the first parameter was not a MoneyField, no procedure is built and the
+				// method returns an empty result without touching the database.
+				if( storedProcedure != null )
+				{
+					Boolean success = DataManager.MoneyFieldManager.DeleteMoneyField(storedProcedure, dataConnector);
+					// Boolean is created only after the delete has run, so a null Boolean means no
+					// delete was attempted, while False means the delete ran and reported failure.
+					returnValues.Boolean = new NullableBoolean();
+					if( success )
+						returnValues.Boolean.Value = NullableBooleanEnum.True;
+					else
+						returnValues.Boolean.Value = NullableBooleanEnum.False;
+				}
+			}
+			else
+				throw new Exception("The database connection is not available.");
+
+			// Return values
+			return returnValues;
+		}
+		/// <summary>
+		/// Internal method for fetching all objects of a certain type.
+		/// </summary>
+		/// <param name="parameters">
+		/// Polymorphic object containing parameters necessary for performing the operation.
+		/// </param>
+		/// <param name="dataConnector">
+		/// DataConnector object that is open and ready for use.
+		/// </param>
+		/// <returns>
+		/// Polymorphic object containing values returned from the operation.
+		/// </returns>
+		internal PolymorphicObject FetchAll(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+		{
+			PolymorphicObject returnValues = new PolymorphicObject();  // Stores returned parameters
+			ObjectLibrary.BusinessObjects.MoneyFieldCollection businessObjects = null;
+			FetchAllMoneyFieldsStoredProcedure storedProcedure = null;
+			if( dataConnector != null && dataConnector.Connected )
+			{
+				// FetchAll does not require a MoneyField argument; a missing or other-typed first
+				// parameter leaves this null.
+				ObjectLibrary.BusinessObjects.MoneyField businessObject = null;
+				if( parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.MoneyField != null )
+				{
+					businessObject = (ObjectLibrary.BusinessObjects.MoneyField)parameters[0].ObjectValue;
+				}
+				// The writer is called even when businessObject is null, so it must accept null
+				// and still build the fetch-all procedure.
+				storedProcedure = MoneyFieldWriterBase.CreateFetchAllMoneyFieldsStoredProcedure(businessObject);
+			}
+			// storedProcedure is null here only when the connector check failed, so this branch is
+			// what reports an unavailable connection.
+			if( storedProcedure != null )
+			{
+				businessObjects = DataManager.MoneyFieldManager.FetchAllMoneyFields(storedProcedure, dataConnector);
+				// A null collection leaves ObjectValue unset instead of holding an empty
+				// collection.
+				if( businessObjects != null )
+				{						
+					returnValues.ObjectValue = businessObjects;
+				}
+			}
+			else
+				throw new Exception("The database connection is not available.");
+
+			// Return values
+			return returnValues;
+		}
+		/// <summary>
+		/// Internal method for finding an object.
+		/// </summary>
+		/// <param name="parameters">
+		/// Polymorphic object containing parameters necessary for performing the operation.
+		/// </param>
+		/// <param name="dataConnector">
+		/// DataConnector object that is open and ready for use.
+		/// </param>
+		/// <returns>
+		/// Polymorphic object containing values returned from the operation.
+		/// </returns>
+		internal PolymorphicObject FindMoneyField(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+		{
+			PolymorphicObject returnValues = new PolymorphicObject();  // Stores returned parameters
+			ObjectLibrary.BusinessObjects.MoneyField businessObject = null;
+			FindMoneyFieldStoredProcedure storedProcedure = null;
+			if( dataConnector != null && dataConnector.Connected )
+			{
+				if( parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.MoneyField != null )
+				{
+					ObjectLibrary.BusinessObjects.MoneyField paramObject = (ObjectLibrary.BusinessObjects.MoneyField)parameters[0].ObjectValue;
+					if( paramObject != null )
+					{
+						storedProcedure = MoneyFieldWriterBase.CreateFindMoneyFieldStoredProcedure(paramObject);
+					}
+					if( storedProcedure != null )
+					{
+						businessObject = DataManager.MoneyFieldManager.FindMoneyField(storedProcedure, dataConnector);
+						// When no record matches, ObjectValue stays null, so callers must test it
+						// before casting to MoneyField.
+						if( businessObject != null )
+						{						
+							returnValues.ObjectValue = businessObject;
+						}
+					}
+				}
+				else
+					throw new Exception("The database connection is not available.");
+			}
+
+			// Return values
+			return returnValues;
+		}		
+		/// <summary>
+		/// Internal method for inserting an object.
+		/// </summary>
+		/// <param name="parameters">
+		/// Polymorphic object containing parameters necessary for performing the operation.
+		/// </param>
+		/// <param name="dataConnector">
+		/// DataConnector object that is open and ready for use.
+		/// </param>
+		/// <returns>
+		/// Polymorphic object containing values returned from the operation.
+		/// </returns>
+		internal PolymorphicObject InsertMoneyField(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+		{
+			PolymorphicObject returnValues = new PolymorphicObject();  // Stores returned parameters			
+			ObjectLibrary.BusinessObjects.MoneyField businessObject = null;
+			InsertMoneyFieldStoredProcedure storedProcedure = null;
+			// Make sure we have an open connector
+			if( dataConnector != null && dataConnector.Connected )
+			{
+				if( parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.MoneyField != null )
+				{
+					businessObject = (ObjectLibrary.BusinessObjects.MoneyField)parameters[0].ObjectValue;
+					if( businessObject != null )
+					{
+						storedProcedure = MoneyFieldWriterBase.CreateInsertMoneyFieldStoredProcedure(businessObject);
+					}
+					if( storedProcedure != null )
+					{
+						// IntegerValue takes whatever the manager's insert returns; no Boolean is
+						// set for inserts.
+						returnValues.IntegerValue = DataManager.MoneyFieldManager.InsertMoneyField(storedProcedure, dataConnector);
+					}
+				}
+				else
+					throw new Exception("The database connection is not available.");
+			}
+
+			// Return values
+			return returnValues;
+		}
+		/// <summary>
+		/// Internal method for updating an object.
+		/// </summary>
+		/// <param name="parameters">
+		/// Polymorphic object containing parameters necessary for performing the operation.
+		/// </param>
+		/// <param name="dataConnector">
+		/// DataConnector object that is open and ready for use.
+		/// </param>
+		/// <returns>
+		/// Polymorphic object containing values returned from the operation.
+		/// </returns>
+		internal PolymorphicObject UpdateMoneyField(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+		{
+			PolymorphicObject returnValues = new PolymorphicObject();  // Stores returned parameters
+			ObjectLibrary.BusinessObjects.MoneyField businessObject = null;
+			UpdateMoneyFieldStoredProcedure storedProcedure = null;
+			// Make sure we have an open connector
+			if( dataConnector != null && dataConnector.Connected )
+			{
+				if( parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.MoneyField != null )
+				{
+					businessObject = (ObjectLibrary.BusinessObjects.MoneyField)parameters[0].ObjectValue;
+					if( businessObject != null )
+					{
+						storedProcedure = MoneyFieldWriterBase.CreateUpdateMoneyFieldStoredProcedure(businessObject);
+					}
+					if( storedProcedure != null )
+					{
+						Boolean success = DataManager.MoneyFieldManager.UpdateMoneyField(storedProcedure, dataConnector);
+						// As with delete, a null Boolean means the update never ran, and False
+						// means it ran and reported failure.
+						returnValues.Boolean = new NullableBoolean();
+						if( success )
+							returnValues.Boolean.Value = NullableBooleanEnum.True;
+						else
+							returnValues.Boolean.Value = NullableBooleanEnum.False;
+					}
+					else
+						throw new Exception("The database connection is not available.");
+				}
+			}
+
+			// Return values
+			return returnValues;
+		}
+		#endregion
+		/********************************************************************/
+		#region Properties
+		/********************************************************************/
+		/// <summary>
+		/// A DataManager object for data access.
+		/// </summary>
+		public DataAccessComponent.DataManager.DataManager DataManager
+		{
+			get { return dataManager; }
+			set { dataManager = value; }
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,10 @@
+namespace CountWidgetWeb
+{
+    public partial class VideoPage
+    {
+        /// <summary>
+        /// MenuControl control.
+        /// </summary>
+        protected global::LorriFen.Web.Controls.MenuControl MenuControl;
+    }
+}

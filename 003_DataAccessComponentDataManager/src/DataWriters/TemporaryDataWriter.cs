@@ -1,0 +1,9 @@
+namespace DataAccessComponent.DataManager.DataWriters
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class TemporaryDataWriter
+    {
+    }
+}

@@ -1,0 +1,137 @@
+using Microsoft.ApplicationBlocks.Data; 
+using System.Data;
+using System.Data.SqlClient;
+using ObjectLibrary.BusinessObjects;
+using DataAccessComponent.StoredProcedureManager.InsertProcedures;
+using DataAccessComponent.StoredProcedureManager.UpdateProcedures;
+using DataAccessComponent.StoredProcedureManager.DeleteProcedures;
+using DataAccessComponent.StoredProcedureManager.FetchProcedures;
+using DataAccessComponent.DataManager.Readers;
+namespace DataAccessComponent.DataManager{ 
+    /// <summary>
+    /// Runs the page stored procedures through its own DataHelper. Every call needs a connector
+    /// that is already connected, and nothing here opens one.
+    /// </summary>
+    public class PageManager
+    {
+        private    DataManager dataManager;
+        private    DataHelper dataHelper; 
+    
+        /// <summary>
+        /// Init must run here so that DataHelper is set before any fetch, find, insert, update or
+        /// delete uses it.
+        /// </summary>
+        public PageManager(DataManager dataManagerArg)
+        {
+            this.DataManager = dataManagerArg;
+            Init();
+        }
+        /// <summary>
+        /// Returns null, not an empty collection, when the connector is null or not connected, when
+        /// no data set comes back, or when the data set has no first table.
+        /// </summary>
+        public PageCollection FetchAllPages(FetchAllPagesStoredProcedure fetchAllPagesProc, DataConnector databaseConnector)
+        {
+            PageCollection pageCollection = null;
+            if (databaseConnector != null && databaseConnector.Connected)
+            {
+                DataSet dataSet = this.DataHelper.LoadDataSet(fetchAllPagesProc, databaseConnector);
+                if (dataSet != null)
+                {
+                    // Only the first table is read, so any later result sets are ignored.
+                    DataTable dataTable = this.DataHelper.ReturnFirstTable(dataSet);
+                    if (dataTable != null)
+                    {
+                        pageCollection = DataAccessComponent.DataManager.Readers.PageReader.LoadCollection(dataTable);
+                    }
+                }
+            }
+            return pageCollection;
+        }
+        /// <summary>
+        /// Returns null when no page is found or the connector is unusable, so callers must check
+        /// the result before use.
+        /// </summary>
+        public Page FindPage(FindPageStoredProcedure findPageProc, DataConnector databaseConnector)
+        {
+            Page page = null;
+            if (databaseConnector != null && databaseConnector.Connected)
+            {
+                DataSet dataSet = this.DataHelper.LoadDataSet(findPageProc, databaseConnector);
+                if (dataSet != null)
+                {
+                    // If the procedure returns several rows, only the first becomes the result.
+                    DataRow dataRow = this.DataHelper.ReturnFirstRow(dataSet);
+                    if (dataRow != null)
+                    {
+                        page = DataAccessComponent.DataManager.Readers.PageReader.Load(dataRow);
+                    }
+                }
+            }
+            return page;
+        }
+        /// <summary>
+        /// -1 means the insert was never attempted because the connector was unusable. Otherwise
+        /// the value is whatever InsertRecord returns.
+        /// </summary>
+        public int InsertPage(InsertPageStoredProcedure insertPageProc, DataConnector databaseConnector)
+        {
+            int rowCount = -1;
+            if (databaseConnector != null && databaseConnector.Connected)
+            {
+                rowCount = this.DataHelper.InsertRecord(insertPageProc, databaseConnector);
+            }
+            return rowCount;
+        }
+        /// <summary>
+        /// False covers both an unusable connector and a failure reported by UpdateRecord, and the
+        /// caller cannot tell the two apart.
+        /// </summary>
+        public bool UpdatePage(UpdatePageStoredProcedure updatePageProc, DataConnector databaseConnector)
+        {
+            bool recordUpdated = false;
+            if (databaseConnector != null && databaseConnector.Connected)
+            {
+                recordUpdated = this.DataHelper.UpdateRecord(updatePageProc, databaseConnector);
+            }
+            return recordUpdated;
+        }
+        /// <summary>
+        /// False either when the connector is not connected or when DeleteRecord reports no
+        /// deletion.
+        /// </summary>
+        public bool DeletePage(DeletePageStoredProcedure deletePageProc, DataConnector databaseConnector)
+        {
+            bool recordDeleted = false;
+            if (databaseConnector != null && databaseConnector.Connected)
+            {
+                recordDeleted = this.DataHelper.DeleteRecord(deletePageProc, databaseConnector);
+            }
+            return recordDeleted;
+        }
+        
+    
+        void Init()
+        {
+            this.DataHelper = new DataHelper();
+        }
+        
+         
+       
+      
+        internal    DataHelper DataHelper
+        {
+            get {return dataHelper;}
+            set {dataHelper = value;}
+        }
+        internal    DataManager DataManager
+        {
+            get {return dataManager;}
+            set {dataManager = value;}
+        }
+    
+    
+    
+     
+    }
+}

@@ -1,0 +1,25 @@
+using System.Data.SqlClient;
+using ObjectLibrary;
+using ObjectLibrary.BusinessObjects;
+using DataAccessComponent.DataManager;
+using DataAccessComponent.DataManager.Readers;
+using DataAccessComponent.DataManager.Filters;
+using DataAccessComponent.StoredProcedureManager.DeleteProcedures;
+using DataAccessComponent.StoredProcedureManager.InsertProcedures;
+using DataAccessComponent.StoredProcedureManager.UpdateProcedures;
+using DataAccessComponent.StoredProcedureManager.FetchProcedures;
+
+
+namespace DataAccessComponent.DataManager.Writers
+{
+	/// <summary>
+	/// The Address class provides the foundation behavior for the Address writer
+	/// that is being used to update the state of the database.  The class contains
+	/// Insert, update and delete behavior.  
+	/// It Inserts, Updates and Deletes data using a stored procedures
+	/// that have the same name as the supplied Address
+	/// </summary>
+	public class AddressWriter : AddressWriterBase
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace LorriFen.Web.Controls
+{
+    public partial class LabelPasswordControl
+    {
+        protected global::System.Web.UI.WebControls.Panel LabelTextBoxMainPanel;
+        protected global::System.Web.UI.WebControls.Label Label;
+        protected global::System.Web.UI.WebControls.TextBox TextBox;
+        protected global::AjaxControlToolkit.PasswordStrength PasswordStrength;
+    }
+}
