@@ -12,5 +12,6 @@ if [ ${#need[@]} -gt 0 ]; then
 fi
 
 export MONO_IOMAP=all
+bash scripts/db.sh
 dotnet build CountWidget.sln
 dotnet test tests/CountWidget.Tests --no-build
