@@ -438,7 +438,7 @@ namespace CountWidgetWeb.Controls
                     SelectedSiteControl.SelectedIndex = index;
 
                     // select this item
-                    OnSiteSelected(null);
+                    OnSiteSelected(SelectedSiteControl.SelectedItem);
                 }
 
                 // call the method that controls the UI of this control

@@ -497,7 +497,7 @@ namespace CountWidgetWeb.Controls
                     this.SelectedPageControl.SelectedIndex = selectIndex;
 
                     // Handle in code as well
-                    OnPageSelected(null);
+                    OnPageSelected(SelectedPageControl.SelectedItem);
                 }
 
                 // UI Control
@@ -645,7 +645,7 @@ namespace CountWidgetWeb.Controls
                     this.SelectedSiteControl.SelectedIndex = selectIndex;
 
                     // Handle in code as well
-                    OnSiteSelected(null);
+                    OnSiteSelected(SelectedSiteControl.SelectedItem);
                 }
 
                 // UI Control
