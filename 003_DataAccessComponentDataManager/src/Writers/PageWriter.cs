@@ -21,7 +21,7 @@ namespace DataAccessComponent.DataManager.Writers
 				if(page.FindBySiteID && page.SiteID > 0)
 				{
 					fetchAllPagesStoredProcedure.ProcedureName = "Page_FetchAllForSite";
-					fetchAllPagesStoredProcedure.Parameters = Utility.SqlParameterHelper.CreateSqlParameters("@SiteID", page.SiteID);
+					fetchAllPagesStoredProcedure.Parameters = SqlParameterHelper.CreateSqlParameters("@SiteID", page.SiteID);
 				}
 			}
 			return fetchAllPagesStoredProcedure;
@@ -42,7 +42,7 @@ namespace DataAccessComponent.DataManager.Writers
 				if(page.IncrementCount)
 				{
 					updatePageStoredProcedure.ProcedureName = "Page_IncrementCount";
-					updatePageStoredProcedure.Parameters = Utility.SqlParameterHelper.CreateSqlParameters("@PageID", page.PageID);
+					updatePageStoredProcedure.Parameters = SqlParameterHelper.CreateSqlParameters("@PageID", page.PageID);
 				}
 				else
 				{

@@ -1,0 +1,167 @@
+using System.Data;
+
+using DataAccessComponent.StoredProcedureManager.DeleteProcedures;
+using DataAccessComponent.StoredProcedureManager.FetchProcedures;
+using DataAccessComponent.StoredProcedureManager.InsertProcedures;
+using DataAccessComponent.StoredProcedureManager.UpdateProcedures;
+
+using DataAccessComponent.DataManager.Readers;
+
+using ObjectLibrary.BusinessObjects;
+
+namespace DataAccessComponent.DataManager
+{
+    /// <summary>
+    /// Runs admin stored procedures through its own DataHelper and maps the results to Admin
+    /// objects. When the connector is null or not connected, each method returns its default result
+    /// without calling DataHelper.
+    /// </summary>
+    public class AdminManager 
+    {
+        #region Private variables
+
+        private DataManager dataManager;
+        private DataHelper dataHelper;
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// Init runs after the manager is stored and sets up the DataHelper that every public
+        /// method depends on.
+        /// </summary>
+        public AdminManager(DataManager dataManagerArg)
+        {
+            this.DataManager = dataManagerArg;
+            Init();
+        }
+        #endregion
+
+        #region Delete
+
+        public bool DeleteAdmin(DeleteAdminStoredProcedure deleteAdminProc, DataConnector databaseConnector)
+        {
+            // False covers both a missing or closed connection and a delete reported as failed.
+            bool returnValue = false;
+
+            // If the database connection is failed....
+            if (databaseConnector == null || databaseConnector.Connected == false)
+                return returnValue;
+           
+            returnValue = DataHelper.DeleteRecord(deleteAdminProc, databaseConnector);
+            return returnValue;
+        }
+        
+        #endregion
+
+        #region Fetch
+
+        public AdminCollection FetchAllAdmins(FetchAllAdminsStoredProcedure fetchAllAdminsProc, DataConnector databaseConnector)
+        {
+            // Returns null rather than an empty collection when there is no connection, no DataSet
+            // or no table, so callers must check for null.
+            AdminCollection returnValue = null;
+
+            // If the database connection is failed....
+            if (databaseConnector == null || databaseConnector.Connected == false)
+                return returnValue;
+
+            DataSet ds = DataHelper.LoadDataSet(fetchAllAdminsProc, databaseConnector);
+            if (ds == null)
+                return returnValue;
+
+            DataTable dt = DataHelper.ReturnFirstTable(ds);
+            if (dt == null)
+                return returnValue;
+
+            returnValue = AdminReader.LoadCollection(dt);
+            return returnValue;
+        }
+
+        public Admin FindAdmin(FindAdminStoredProcedure findAdminProc, DataConnector databaseConnector)
+        {
+            // Only the one row from ReturnFirstRow is mapped to a Admin. Null means no
+            // connection, no DataSet or no row.
+            Admin to = null;
+
+            // If the database connection is failed....
+            if (databaseConnector == null || databaseConnector.Connected == false)
+                return to;
+
+            DataSet ds = DataHelper.LoadDataSet(findAdminProc, databaseConnector);
+            if (ds == null)
+                return to;
+
+            DataRow dr = DataHelper.ReturnFirstRow(ds);
+            if (dr == null)
+                return to;
+
+            to = AdminReader.Load(dr);
+            return to;
+        }
+ 
+        #endregion
+
+        #region Init
+
+        private void Init()
+        {
+            this.DataHelper = new DataHelper();
+        }
+
+        #endregion
+
+        #region Insert
+
+        public int InsertAdmin(InsertAdminStoredProcedure insertAdminProc, DataConnector databaseConnector)
+        {
+
+            // -1 is returned only for a missing or disconnected connector. Otherwise the
+            // InsertRecord result comes back unchanged.
+            int returnValue = -1;
+
+            // If the database connection is failed....
+            if (databaseConnector == null || databaseConnector.Connected == false)
+                return returnValue;
+
+            returnValue = DataHelper.InsertRecord(insertAdminProc, databaseConnector);
+            return returnValue;
+        }
+
+        #endregion
+
+        #region Update
+
+        public bool UpdateAdmin(UpdateAdminStoredProcedure updateAdminProc, DataConnector databaseConnector)
+        {
+
+            // False is shared by the no-connection case and a failed update.
+            bool returnValue = false;
+
+            // If the database connection is failed....
+            if (databaseConnector == null || databaseConnector.Connected == false)
+                return returnValue;
+            
+            returnValue = DataHelper.UpdateRecord(updateAdminProc, databaseConnector);
+            return returnValue;
+        }
+        #endregion
+
+        #region Properties
+
+        internal DataHelper DataHelper
+        {
+            get { return dataHelper; }
+            set { dataHelper = value; }
+        }
+
+        internal DataManager DataManager 
+        {
+            get { return dataManager; }
+            set { dataManager = value; }
+        }
+
+        #endregion
+    }
+}
