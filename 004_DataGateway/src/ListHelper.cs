@@ -6,11 +6,11 @@ namespace DataGateway
     public class ListHelper
     {
         /// <summary>
-        /// The result is a List&lt;T&gt; returned as object.
+        /// Copies the items of sourceList into a new List&lt;T&gt;.
         /// </summary>
-        public static object ConvertToListOf<T>(IList sourceList)
+        public static List<T> ConvertToListOf<T>(IList sourceList)
         {
-            IList<T> newList = new List<T>();
+            List<T> newList = new List<T>();
             // A null source gives an empty list; items not of type T throw InvalidCastException.
             if (sourceList != null)
                 foreach (T i in sourceList)

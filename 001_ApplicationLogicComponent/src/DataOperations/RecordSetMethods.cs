@@ -191,7 +191,7 @@ namespace ApplicationLogicComponent.DataOperations
 
                     if (null != sqlInsertCommand)
                     {
-                        long id = this.DataManager.RecordSetManager.InsertRecordSet(sqlInsertCommand, dataConnector);
+                        int id = this.DataManager.RecordSetManager.InsertRecordSet(sqlInsertCommand, dataConnector);
                         value.IntegerValue = id;
                     }
                 }

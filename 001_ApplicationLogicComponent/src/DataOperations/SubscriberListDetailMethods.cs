@@ -195,7 +195,7 @@ namespace ApplicationLogicComponent.DataOperations
 
                     if (null != sqlInsertCommand)
                     {
-                        long id = this.DataManager.SubscriberListDetailManager.InsertSubscriberListDetail(sqlInsertCommand, dataConnector);
+                        int id = this.DataManager.SubscriberListDetailManager.InsertSubscriberListDetail(sqlInsertCommand, dataConnector);
                         value.IntegerValue = id;
                     }
                 }
