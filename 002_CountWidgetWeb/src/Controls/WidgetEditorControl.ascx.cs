@@ -14,6 +14,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
+using Login = ObjectLibrary.BusinessObjects.Login;
 
 namespace CountWidgetWeb.Controls
 {

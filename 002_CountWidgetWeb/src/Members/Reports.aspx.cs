@@ -9,6 +9,7 @@ using LorriFen.Web.Controls;
 using DataGateway;
 using ObjectLibrary.BusinessObjects;
 using CountWidgetWeb.Util;
+using ListHelper = DataGateway.ListHelper;
 
 namespace CountWidgetWeb.Members
 {
