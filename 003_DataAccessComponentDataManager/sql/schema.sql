@@ -456,15 +456,16 @@ CREATE TABLE "OutBox" (
     SubscriberListID integer,
     ToEmail text,
     ToName text,
-    ToPhoneNumber text
+    ToPhoneNumber text,
+    LicenseKey text -- after the others: OutBoxReader reads it last, at 20
 );
-CREATE FUNCTION OutBox_Insert("Attempts" integer, "Cancelled" boolean, "CancelledReason" text, "CompanyID" integer, "EmailAccountID" integer, "FromEmail" text, "FromName" text, "ImagePath" text, "ImagePlacement" integer, "MessageBody" text, "SendTime" timestamp, "Sent" boolean, "SentTime" timestamp, "SiteID" integer, "Subject" text, "SubscriberListID" integer, "ToEmail" text, "ToName" text, "ToPhoneNumber" text) RETURNS integer LANGUAGE sql AS $$
-    INSERT INTO "OutBox" (Attempts, Cancelled, CancelledReason, CompanyID, EmailAccountID, FromEmail, FromName, ImagePath, ImagePlacement, MessageBody, SendTime, Sent, SentTime, SiteID, Subject, SubscriberListID, ToEmail, ToName, ToPhoneNumber)
-    VALUES ("Attempts", "Cancelled", "CancelledReason", "CompanyID", "EmailAccountID", "FromEmail", "FromName", "ImagePath", "ImagePlacement", "MessageBody", "SendTime", "Sent", "SentTime", "SiteID", "Subject", "SubscriberListID", "ToEmail", "ToName", "ToPhoneNumber")
+CREATE FUNCTION OutBox_Insert("Attempts" integer, "Cancelled" boolean, "CancelledReason" text, "CompanyID" integer, "EmailAccountID" integer, "FromEmail" text, "FromName" text, "ImagePath" text, "ImagePlacement" integer, "MessageBody" text, "SendTime" timestamp, "Sent" boolean, "SentTime" timestamp, "SiteID" integer, "Subject" text, "SubscriberListID" integer, "ToEmail" text, "ToName" text, "ToPhoneNumber" text, "LicenseKey" text) RETURNS integer LANGUAGE sql AS $$
+    INSERT INTO "OutBox" (Attempts, Cancelled, CancelledReason, CompanyID, EmailAccountID, FromEmail, FromName, ImagePath, ImagePlacement, MessageBody, SendTime, Sent, SentTime, SiteID, Subject, SubscriberListID, ToEmail, ToName, ToPhoneNumber, LicenseKey)
+    VALUES ("Attempts", "Cancelled", "CancelledReason", "CompanyID", "EmailAccountID", "FromEmail", "FromName", "ImagePath", "ImagePlacement", "MessageBody", "SendTime", "Sent", "SentTime", "SiteID", "Subject", "SubscriberListID", "ToEmail", "ToName", "ToPhoneNumber", "LicenseKey")
     RETURNING OutboxID;
 $$;
-CREATE FUNCTION OutBox_UpdateAll("Attempts" integer, "Cancelled" boolean, "CancelledReason" text, "CompanyID" integer, "EmailAccountID" integer, "FromEmail" text, "FromName" text, "ImagePath" text, "ImagePlacement" integer, "MessageBody" text, "SendTime" timestamp, "Sent" boolean, "SentTime" timestamp, "SiteID" integer, "Subject" text, "SubscriberListID" integer, "ToEmail" text, "ToName" text, "ToPhoneNumber" text, "OutboxID" integer) RETURNS integer LANGUAGE sql AS $$
-    WITH changed AS (UPDATE "OutBox" SET Attempts = "Attempts", Cancelled = "Cancelled", CancelledReason = "CancelledReason", CompanyID = "CompanyID", EmailAccountID = "EmailAccountID", FromEmail = "FromEmail", FromName = "FromName", ImagePath = "ImagePath", ImagePlacement = "ImagePlacement", MessageBody = "MessageBody", SendTime = "SendTime", Sent = "Sent", SentTime = "SentTime", SiteID = "SiteID", Subject = "Subject", SubscriberListID = "SubscriberListID", ToEmail = "ToEmail", ToName = "ToName", ToPhoneNumber = "ToPhoneNumber"
+CREATE FUNCTION OutBox_UpdateAll("Attempts" integer, "Cancelled" boolean, "CancelledReason" text, "CompanyID" integer, "EmailAccountID" integer, "FromEmail" text, "FromName" text, "ImagePath" text, "ImagePlacement" integer, "MessageBody" text, "SendTime" timestamp, "Sent" boolean, "SentTime" timestamp, "SiteID" integer, "Subject" text, "SubscriberListID" integer, "ToEmail" text, "ToName" text, "ToPhoneNumber" text, "LicenseKey" text, "OutboxID" integer) RETURNS integer LANGUAGE sql AS $$
+    WITH changed AS (UPDATE "OutBox" SET Attempts = "Attempts", Cancelled = "Cancelled", CancelledReason = "CancelledReason", CompanyID = "CompanyID", EmailAccountID = "EmailAccountID", FromEmail = "FromEmail", FromName = "FromName", ImagePath = "ImagePath", ImagePlacement = "ImagePlacement", MessageBody = "MessageBody", SendTime = "SendTime", Sent = "Sent", SentTime = "SentTime", SiteID = "SiteID", Subject = "Subject", SubscriberListID = "SubscriberListID", ToEmail = "ToEmail", ToName = "ToName", ToPhoneNumber = "ToPhoneNumber", LicenseKey = "LicenseKey"
         WHERE OutboxID = "OutboxID" RETURNING 1)
     SELECT count(*)::integer FROM changed;
 $$;

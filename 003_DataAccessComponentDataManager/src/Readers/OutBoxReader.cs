@@ -7,9 +7,9 @@ namespace DataAccessComponent.DataManager.Readers
     public class OutBoxReader
     {
         /// <summary>
-        /// Maps one outbox row by column position, so the query must return its twenty columns in
-        /// exactly this order: 0 Attempts through 19 ToPhoneNumber. If a column is added or
-        /// reordered upstream, every later field shifts silently.
+        /// Maps one outbox row by column position, so the query must return its twenty-one columns in
+        /// exactly this order: 0 Attempts through 19 ToPhoneNumber, then 20 LicenseKey. If a column is
+        /// added or reordered upstream, every later field shifts silently.
         /// </summary>
         public static OutBox Load(DataRow dataRow)
         {
@@ -36,6 +36,7 @@ namespace DataAccessComponent.DataManager.Readers
             int num18 = 0x11;
             int num19 = 0x12;
             int num20 = 0x13;
+            int num21 = 0x14;
             // If a step throws, fields set before it keep their values and the rest stay at
             // constructor defaults. The caller cannot tell a partial object from a complete one.
             try
@@ -63,6 +64,7 @@ namespace DataAccessComponent.DataManager.Readers
                 outBox.ToEmail = DataHelper.ParseString(dataRow.ItemArray[num18]);
                 outBox.ToName = DataHelper.ParseString(dataRow.ItemArray[num19]);
                 outBox.ToPhoneNumber = DataHelper.ParseString(dataRow.ItemArray[num20]);
+                outBox.LicenseKey = DataHelper.ParseString(dataRow.ItemArray[num21]);
                 return outBox;
             }
             catch

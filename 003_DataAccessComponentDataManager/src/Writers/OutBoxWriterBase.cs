@@ -47,11 +47,11 @@ namespace DataAccessComponent.DataManager.Writers
 		}
 
 		/// <summary>
-		/// Nineteen parameters in a fixed order; with a null outBox all nineteen slots stay null.
+		/// Twenty parameters in a fixed order; with a null outBox all twenty slots stay null.
 		/// </summary>
 		internal static SqlParameter[] CreateInsertParameters(OutBox outBox)
 		{
-			SqlParameter[] parameters = new SqlParameter[19];
+			SqlParameter[] parameters = new SqlParameter[20];
 			SqlParameter parameter = null;
 			if(outBox != null)
 			{
@@ -132,6 +132,9 @@ namespace DataAccessComponent.DataManager.Writers
 				parameter = new SqlParameter("@ToPhoneNumber", outBox.ToPhoneNumber);
 				parameters[18] = parameter;
 
+				parameter = new SqlParameter("@LicenseKey", outBox.LicenseKey);
+				parameters[19] = parameter;
+
 			}
 			return parameters;
 		}
@@ -149,7 +152,7 @@ namespace DataAccessComponent.DataManager.Writers
 
 		internal static SqlParameter[] CreateUpdateParameters(OutBox outBox)
 		{
-			SqlParameter[] parameters = new SqlParameter[20];
+			SqlParameter[] parameters = new SqlParameter[21];
 			SqlParameter parameter = null;
 			if(outBox != null)
 			{
@@ -229,8 +232,11 @@ namespace DataAccessComponent.DataManager.Writers
 				parameter = new SqlParameter("@ToPhoneNumber", outBox.ToPhoneNumber);
 				parameters[18] = parameter;
 
-				parameter = new SqlParameter("@OutboxID", outBox.OutboxID);
+				parameter = new SqlParameter("@LicenseKey", outBox.LicenseKey);
 				parameters[19] = parameter;
+
+				parameter = new SqlParameter("@OutboxID", outBox.OutboxID);
+				parameters[20] = parameter;
 
 			}
 			return parameters;
