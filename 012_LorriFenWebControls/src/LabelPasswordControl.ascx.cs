@@ -23,7 +23,7 @@ namespace LorriFen.Web.Controls
         #region Private Variables
         /// <summary>
         /// Callback slot for text changes. It is kept only in a field, so it must be assigned on
-        /// every request. TextChanged in this class stores the value and does not invoke it.
+        /// every request. TextChanged in this class stores the value and passes the text to it.
         /// </summary>
         private OnTextChangedCallBack textChangedHandler;
         #endregion
@@ -59,6 +59,12 @@ namespace LorriFen.Web.Controls
             {
                 // Store this value
                 this.StoreValue();
+
+                // If the parent control wants notification, pass the text up
+                if (this.HasTextChangedHandler)
+                {
+                    this.TextChangedHandler(this, this.Text);
+                }
             }
             #endregion
 
