@@ -473,8 +473,8 @@ namespace CountWidgetWeb.Controls
 
                         } // ends foreach page in this.SelectedSite.Pages
 
-                        // Load the SelectedPageControl control
-                        this.SelectedPageControl.LoadItems<PrimaryKeyObject>(list);
+                        // Load the SelectedPageControl control (an empty row first, so that any page can be picked)
+                        this.SelectedPageControl.LoadItems<PrimaryKeyObject>(list, true);
                     }
                     else
                     {

@@ -176,6 +176,9 @@ namespace CountWidgetWeb.Members
 
                     // Display the sites
                     DisplaySites(this.Company.Sites);
+
+                    // show the reports of the site shown first (a list of one site never changes)
+                    OnSiteSelected(null);
                 }
 
             }
