@@ -333,9 +333,8 @@ namespace CountWidgetWeb
                 login.EmailAddress = this.EmailControl.Text;
                 login.LoginName = this.UserNameControl.Text;
                 login.Name = userName;
-                login.User.Name = userName;
-                login.Password = this.PasswordControl.Text;
-                login.ConfirmPassword = this.PasswordControl2.Text;
+                login.Password = this.PasswordControl.GetPasswordValue();
+                login.ConfirmPassword = this.PasswordControl2.GetPasswordValue();
                 login.TimeStamp = DateTime.Now;
 
                 // create a new address

@@ -109,6 +109,15 @@ namespace CountWidgetWeb
                     {
                         // create a new OutBox object
                         OutBox outBox = new OutBox();
+                        outBox.CompanyID = foundLogin.CompanyID;
+                        outBox.ToEmail = foundLogin.EmailAddress;
+                        outBox.FromEmail = "Support@pagetally.example";
+                        outBox.FromName = "Count Widget Team";
+                        outBox.Subject = "Your PageTally.example login";
+                        outBox.MessageBody = "Your user name is '" + foundLogin.LoginName + "' and your password is '" + foundLogin.Password + "'.";
+
+                        // queue the outbox (the OutBox sender mails it)
+                        gateway.SaveOutBox(ref outBox);
 
                         // reset the cssClass
                         cssClass = "loginstatuslabelblue";

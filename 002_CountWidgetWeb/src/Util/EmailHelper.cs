@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using ApplicationLogicComponent.Security;
+using LorriFen.SecurityLibrary.Util;
 using System.Configuration;
 using LorriFen.Core.UltimateHelper;
 using DataGateway;

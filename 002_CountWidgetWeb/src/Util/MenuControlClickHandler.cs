@@ -27,7 +27,7 @@ namespace CountWidgetWeb.Util
                 {
                     // Matching is on the button's text, not its number, so renaming a button's
                     // text in SetupMenu silently stops its navigation. Text with no case here,
-                    // such as "Subscriptions", does nothing.
+                    // such as "Documentation", does nothing.
                     case "Home":
                         // Response.Redirect(string) ends the response by default, so the break and
                         // the return value after it are not reached on a match.
@@ -35,6 +35,7 @@ namespace CountWidgetWeb.Util
                         break;
 
                     case "Videos":
+                    case "Video":
                         HttpContext.Current.Response.Redirect("~\\VideoPage.aspx");
                         break;
 
@@ -43,11 +44,13 @@ namespace CountWidgetWeb.Util
                         break;
 
                     case "Downloads":
+                    case "Download":
                         HttpContext.Current.Response.Redirect("~\\DownloadsPage.aspx");
                         break;
 
                     case "Plans":
-                        HttpContext.Current.Response.Redirect("~\\PlansPage.aspx");
+                    case "Subscriptions":
+                        HttpContext.Current.Response.Redirect("~\\Subscriptions.aspx");
                         break;
 
                     case "Purchase":
