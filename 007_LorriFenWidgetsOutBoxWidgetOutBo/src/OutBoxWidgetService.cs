@@ -368,7 +368,7 @@ namespace LorriFen.Widgets.OutBoxWidget.OutBoxWidgetService
                             if ((subscriberListDetail.SubscriberListID > 0) && (IsOwnedByCompany(gateway, subscriberListDetail)))
                             {
                                 // Delete the RemoveSubscriberListDetail
-                                success = gateway.DeleteSubscriberListDetail(subscriberListDetail.SubscriberListID);
+                                success = gateway.DeleteSubscriberListDetail(subscriberListDetail.SubscriberListDetailID);
                             }
                         }
                     }

@@ -106,7 +106,7 @@ namespace LorriFen.Widgets.WebService.DataService
                     metadataBehavior.HttpGetUrl = mexUri;
 
                     // communicate to client this service supports policy version 1.5 with WSE or WCF
-                    metadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                    typeof(MetadataExporter).GetProperty("PolicyVersion")?.SetValue(metadataBehavior.MetadataExporter, PolicyVersion.Policy15); // Mono's MetadataExporter has no PolicyVersion
 
                     // Set behavior of the service host which allows client libraries to be generated
                     hostCountWidgetService.Description.Behaviors.Add(metadataBehavior);
@@ -160,7 +160,7 @@ namespace LorriFen.Widgets.WebService.DataService
                     metadataBehavior.HttpGetUrl = mexUri;
 
                     // communicate to client this service supports policy version 1.5 with WSE or WCF
-                    metadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                    typeof(MetadataExporter).GetProperty("PolicyVersion")?.SetValue(metadataBehavior.MetadataExporter, PolicyVersion.Policy15); // Mono's MetadataExporter has no PolicyVersion
 
                     // Set behavior of the service host which allows client libraries to be generated
                     hostStorageWidgetService.Description.Behaviors.Add(metadataBehavior);
@@ -214,7 +214,7 @@ namespace LorriFen.Widgets.WebService.DataService
                     metadataBehavior.HttpGetUrl = mexUri;
 
                     // communicate to client this service supports policy version 1.5 with WSE or WCF
-                    metadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                    typeof(MetadataExporter).GetProperty("PolicyVersion")?.SetValue(metadataBehavior.MetadataExporter, PolicyVersion.Policy15); // Mono's MetadataExporter has no PolicyVersion
 
                     // Set behavior of the service host which allows client libraries to be generated
                     hostOutBoxWidgetService.Description.Behaviors.Add(metadataBehavior);
