@@ -8,17 +8,17 @@
 <asp:Content ID="MainContent" ContentPlaceHolderID="MainContentArea" runat="server">
     <lf:MenuControl ID="MenuControl" runat="server" />
     <asp:Panel ID="EditorContentPanel" runat="server" CssClass="contentpanel">
-        <lf:CollapsiblePanelControl ID="SiteEditorPanel" runat="server" HeaderText="Sites" Expanded="true">
+        <lf:CollapsiblePanelControl ID="SiteEditorPanel" runat="server" HeaderText="Sites" CollapsedHeight="100%" ExpandedHeight="100%" Expanded="true">
             <Content>
                 <uc:SiteListEditorControl ID="SiteListEditor" runat="server" />
             </Content>
         </lf:CollapsiblePanelControl>
-        <lf:CollapsiblePanelControl ID="PageEditorPanel" runat="server" HeaderText="Pages" Expanded="true">
+        <lf:CollapsiblePanelControl ID="PageEditorPanel" runat="server" HeaderText="Pages" CollapsedHeight="100%" ExpandedHeight="100%" Expanded="true">
             <Content>
                 <uc:PageListEditorControl ID="PageListEditor" runat="server" />
             </Content>
         </lf:CollapsiblePanelControl>
-        <lf:CollapsiblePanelControl ID="WidgetEditorPanel" runat="server" HeaderText="Widgets" Expanded="true">
+        <lf:CollapsiblePanelControl ID="WidgetEditorPanel" runat="server" HeaderText="Widgets" CollapsedHeight="100%" ExpandedHeight="100%" Expanded="true">
             <Content>
                 <uc:WidgetListEditorControl ID="WidgetListEditor" runat="server" />
             </Content>

@@ -7,13 +7,13 @@
     <lf:MenuControl ID="MenuControl" runat="server" />
     <asp:Panel ID="MainContentPanel" runat="server" CssClass="contentpanel">
         <lf:LabelComboBoxControl ID="SelectedSiteControl" runat="server" LabelText="Site:" />
-        <lf:CollapsiblePanelControl ID="PageGridPanel" runat="server" HeaderText="Pages" Expanded="true">
+        <lf:CollapsiblePanelControl ID="PageGridPanel" runat="server" HeaderText="Pages" CollapsedHeight="100%" ExpandedHeight="100%" Expanded="true">
             <Content>
                 <uc:PageGridControl ID="PagesGrid" runat="server" />
                 <asp:Label ID="NoPagesLabel" runat="server" Text="This site has no pages." Visible="false" />
             </Content>
         </lf:CollapsiblePanelControl>
-        <lf:CollapsiblePanelControl ID="WidgetGridPanel" runat="server" HeaderText="Widgets" Expanded="true">
+        <lf:CollapsiblePanelControl ID="WidgetGridPanel" runat="server" HeaderText="Widgets" CollapsedHeight="100%" ExpandedHeight="100%" Expanded="true">
             <Content>
                 <lf:LabelComboBoxControl ID="SelectedPageControl" runat="server" LabelText="Page:" Visible="false" />
                 <uc:WidgetGridControl ID="WidgetsGrid" runat="server" />
