@@ -110,6 +110,9 @@ namespace LorriFen.Widgets.OutBoxWidgets.MessageCaster
                                         {
                                             // Mark this outBox item as sent
                                             outBox.Sent = true;
+
+                                            // list what was sent
+                                            this.ShowMessage("Sent '" + outBox.Subject + "' to " + outBox.ToEmail);
                                         } 
                                         else
                                         {
