@@ -6,6 +6,7 @@ cd "$(dirname "$0")/.."
 need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
+[ -d /usr/lib/python3/dist-packages/aiosmtpd ] || need+=(python3-aiosmtpd)
 if [ ${#need[@]} -gt 0 ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
@@ -14,4 +15,5 @@ fi
 export MONO_IOMAP=all
 bash scripts/db.sh
 dotnet build CountWidget.sln
-dotnet test tests/CountWidget.Tests --no-build
+# MessageCaster's tests build its form (an X display) and start the SMTP stand-in (stubs/smtp) on port 25.
+xvfb-run -a dotnet test tests/CountWidget.Tests --no-build
