@@ -15,5 +15,8 @@ fi
 export MONO_IOMAP=all
 bash scripts/db.sh
 dotnet build CountWidget.sln
+# the web site tests and the members' pages tests run against the started site; it stops when the tests end
+bash scripts/site.sh start
+trap 'bash scripts/site.sh stop' EXIT
 # MessageCaster's tests build its form (an X display) and start the SMTP stand-in (stubs/smtp) on port 25.
 xvfb-run -a dotnet test tests/CountWidget.Tests --no-build
