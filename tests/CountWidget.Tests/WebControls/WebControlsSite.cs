@@ -63,7 +63,7 @@ void Page_PreRender(object sender, EventArgs e)
         /// <summary>Posts the form of the page last returned, with the fields given (name=value, URL-encoded).</summary>
         public string PostBack(string fields)
         {
-            string state = "__VIEWSTATE=" + HttpUtility.UrlEncode(Hidden("__VIEWSTATE")) + "&__EVENTVALIDATION=" + HttpUtility.UrlEncode(Hidden("__EVENTVALIDATION"));
+            string state = "__VIEWSTATE=" + System.Net.WebUtility.UrlEncode(Hidden("__VIEWSTATE")) + "&__EVENTVALIDATION=" + System.Net.WebUtility.UrlEncode(Hidden("__EVENTVALIDATION"));
             return lastPage = host.Request("Test.aspx", state + "&" + fields);
         }
 
