@@ -16,10 +16,12 @@ port=${SITE_PORT:-80}
 fcgi_port=${FASTCGI_PORT:-9000}
 dataservice=010_LorriFenWidgetsWebServiceDataSer/bin/Debug/net48/LorriFen.Widgets.WebService.DataService.exe
 
-# stop the process group whose id is in the file
+# stop the process group whose id is in the file, and wait until its leader is gone
 stop_group() {
     if [ -f "$1" ]; then
-        kill -- "-$(cat "$1")" 2>/dev/null || true
+        pid=$(cat "$1")
+        kill -- "-$pid" 2>/dev/null || true
+        for _ in $(seq 1 20); do kill -0 "$pid" 2>/dev/null || break; sleep 0.5; done
         rm -f "$1"
     fi
 }
@@ -35,7 +37,10 @@ wait_for() {
 }
 
 stop() {
-    [ -f "$run/nginx.pid" ] && nginx -c "$run/nginx.conf" -s stop 2>/dev/null || true
+    if [ -f "$run/nginx.pid" ]; then
+        nginx -c "$run/nginx.conf" -s stop 2>/dev/null || rm -f "$run/nginx.pid"
+        for _ in $(seq 1 20); do [ -f "$run/nginx.pid" ] || break; sleep 0.5; done
+    fi
     stop_group "$run/fastcgi.pid"
     stop_group "$run/dataservice.pid"
     stop_group "$run/licenseit.pid"
