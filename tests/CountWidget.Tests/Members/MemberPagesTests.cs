@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using CountWidget.Tests.Web;
 using ObjectLibrary.BusinessObjects;
 using Xunit;
 
@@ -13,15 +14,8 @@ namespace CountWidget.Tests.Members
     {
         private readonly DataGateway.Gateway gateway = new DataGateway.Gateway();
         private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
-        private readonly MemberBrowser browser = new MemberBrowser();
+        private readonly SiteBrowser browser = new SiteBrowser();
         private Company company;
-
-        private static Dictionary<string, string> Fields(params string[] pairs)
-        {
-            Dictionary<string, string> fields = new Dictionary<string, string>();
-            for (int i = 0; i < pairs.Length; i += 2) fields[pairs[i]] = pairs[i + 1];
-            return fields;
-        }
 
         // a company with a licence key, its user and login, logged in through the login box
         private void LogInNewMember()
@@ -34,7 +28,7 @@ namespace CountWidget.Tests.Members
             Assert.True(gateway.SaveLogin(ref login));
 
             browser.Get("Default.aspx");
-            browser.Click("Login$LoginButton", Fields("UserNameControl$TextBox", "m" + tag, "PasswordControl$TextBox", "pw" + tag));
+            browser.Click("Login$LoginButton", "UserNameControl$TextBox", "m" + tag, "PasswordControl$TextBox", "pw" + tag);
             Assert.Equal("/Members/MemberHome.aspx", browser.Url.AbsolutePath);
         }
 
@@ -55,8 +49,8 @@ namespace CountWidget.Tests.Members
         public void MemberHome_ShowsTheCompanyIDAndLicenceKey()
         {
             LogInNewMember();
-            Assert.Equal(company.CompanyID.ToString(), browser.Span("CompanyIDControl_ValueLabel"));
-            Assert.Equal("KEY-" + tag, browser.Span("LicenseKeyControl_ValueLabel"));
+            Assert.Equal(company.CompanyID.ToString(), browser.Inner("CompanyIDControl_ValueLabel"));
+            Assert.Equal("KEY-" + tag, browser.Inner("LicenseKeyControl_ValueLabel"));
         }
 
         [Fact]
@@ -68,24 +62,24 @@ namespace CountWidget.Tests.Members
             // site
             browser.Click("SiteListEditor$AddEditDeleteControl$AddButton");
             browser.Click("SiteEditor$SaveCancelControl$SaveButton");
-            Assert.Equal("The field 'Site Name' is required", browser.Span("SiteListEditor_StatusLabel"));
+            Assert.Equal("The field 'Site Name' is required", browser.Inner("SiteListEditor_StatusLabel"));
             Assert.Null(gateway.LoadSitesForCompany(company.CompanyID));
-            browser.Click("SiteEditor$SaveCancelControl$SaveButton", Fields("SiteNameControl$TextBox", "Site " + tag, "SiteUrlControl$TextBox", "http://" + tag + ".example"));
+            browser.Click("SiteEditor$SaveCancelControl$SaveButton", "SiteNameControl$TextBox", "Site " + tag, "SiteUrlControl$TextBox", "http://" + tag + ".example");
             Site site = gateway.LoadSitesForCompany(company.CompanyID).Single();
             browser.Click("SiteListEditor$AddEditDeleteControl$EditButton");
-            browser.Click("SiteEditor$SaveCancelControl$SaveButton", Fields("SiteNameControl$TextBox", "Site2 " + tag));
+            browser.Click("SiteEditor$SaveCancelControl$SaveButton", "SiteNameControl$TextBox", "Site2 " + tag);
             Assert.Equal("Site2 " + tag, gateway.FindSite(site.SiteID).SiteName);
             Assert.Equal("Site2 " + tag, browser.Options("SitesListBox").Single().Value);
 
             // page of the site, which the page editor selects when the page opens
             browser.Get("Members/EditorsPage.aspx");
             browser.Click("PageListEditor$AddEditDeleteControl$AddButton");
-            browser.Click("PageEditor$SaveCancelControl$SaveButton", Fields("PageUrlControl$TextBox", "http://" + tag + ".example/p"));
-            Assert.Equal("The field 'Page Name' is required", browser.Span("PageListEditor_StatusLabel"));
-            browser.Click("PageEditor$SaveCancelControl$SaveButton", Fields("PageNameControl$TextBox", "Page " + tag, "PageUrlControl$TextBox", "http://" + tag + ".example/p"));
+            browser.Click("PageEditor$SaveCancelControl$SaveButton", "PageUrlControl$TextBox", "http://" + tag + ".example/p");
+            Assert.Equal("The field 'Page Name' is required", browser.Inner("PageListEditor_StatusLabel"));
+            browser.Click("PageEditor$SaveCancelControl$SaveButton", "PageNameControl$TextBox", "Page " + tag, "PageUrlControl$TextBox", "http://" + tag + ".example/p");
             Page page = gateway.LoadPages(new Page { SiteID = site.SiteID, FindBySiteID = true }).Single();
             browser.Click("PageListEditor$AddEditDeleteControl$EditButton");
-            browser.Click("PageEditor$SaveCancelControl$SaveButton", Fields("PageNameControl$TextBox", "Page2 " + tag));
+            browser.Click("PageEditor$SaveCancelControl$SaveButton", "PageNameControl$TextBox", "Page2 " + tag);
             Assert.Equal("Page2 " + tag, gateway.FindPage(page.PageID).Name);
 
             // widget of the page: the site's pages are listed when the page opens
@@ -94,11 +88,11 @@ namespace CountWidget.Tests.Members
             browser.Select("WidgetListEditor$SelectedPageControl$ComboBox", page.PageID.ToString());
             browser.Click("WidgetListEditor$AddEditDeleteControl$AddButton");
             browser.Click("WidgetEditor$SaveCancelControl$SaveButton");
-            Assert.Equal("The field 'Widget Name' is required", browser.Span("WidgetListEditor_StatusLabel"));
-            browser.Click("WidgetEditor$SaveCancelControl$SaveButton", Fields("WidgetNameControl$TextBox", "Widget " + tag));
+            Assert.Equal("The field 'Widget Name' is required", browser.Inner("WidgetListEditor_StatusLabel"));
+            browser.Click("WidgetEditor$SaveCancelControl$SaveButton", "WidgetNameControl$TextBox", "Widget " + tag);
             Widget widget = gateway.LoadWidgets(new Widget { PageID = page.PageID, FindByPageID = true }).Single();
             browser.Click("WidgetListEditor$AddEditDeleteControl$EditButton");
-            browser.Click("WidgetEditor$SaveCancelControl$SaveButton", Fields("WidgetNameControl$TextBox", "Widget2 " + tag));
+            browser.Click("WidgetEditor$SaveCancelControl$SaveButton", "WidgetNameControl$TextBox", "Widget2 " + tag);
             Assert.Equal("Widget2 " + tag, gateway.FindWidget(widget.WidgetID).Name);
             Assert.Equal(site.SiteID, gateway.FindWidget(widget.WidgetID).SiteID);
 
@@ -137,8 +131,8 @@ namespace CountWidget.Tests.Members
 
             browser.Select("SelectedSiteControl$ComboBox", empty.SiteID.ToString());
             Assert.Empty(browser.Rows());
-            Assert.Equal("This site has no pages.", browser.Span("NoPagesLabel"));
-            Assert.Equal("This site has no widgets.", browser.Span("NoWidgetsLabel"));
+            Assert.Equal("This site has no pages.", browser.Inner("NoPagesLabel"));
+            Assert.Equal("This site has no widgets.", browser.Inner("NoWidgetsLabel"));
         }
     }
 }

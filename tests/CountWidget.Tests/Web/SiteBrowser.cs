@@ -9,8 +9,8 @@ using System.Text.RegularExpressions;
 namespace CountWidget.Tests.Web
 {
     /// <summary>
-    /// A browser of the started site (scripts/site.sh start; http://127.0.0.1, port SITE_PORT or 80): keeps
-    /// the cookies, follows redirects and posts a page back with its hidden fields and the fields given.
+    /// A browser of the started site (scripts/site.sh start; http://127.0.0.1, port SITE_PORT or 80): keeps the
+    /// cookies and posts each form back with the current values of the page last read, changed by the fields given.
     /// </summary>
     public class SiteBrowser
     {
@@ -21,38 +21,77 @@ namespace CountWidget.Tests.Web
         public string Html { get; private set; } = "";
         public Uri Url { get; private set; }
 
-        public string Get(string path)
+        /// <summary>Requests a page; with follow false, returns the status and Location instead of following.</summary>
+        public HttpWebResponse Open(string path, string form = null, bool follow = true)
         {
-            return Open(Site + path, null);
+            HttpWebRequest request = (HttpWebRequest) WebRequest.Create(path.StartsWith("http") ? path : Site + path);
+            request.CookieContainer = cookies;
+            request.AllowAutoRedirect = follow;
+            if (form != null)
+            {
+                byte[] body = Encoding.UTF8.GetBytes(form);
+                request.Method = "POST";
+                request.ContentType = "application/x-www-form-urlencoded";
+                using (Stream stream = request.GetRequestStream()) stream.Write(body, 0, body.Length);
+            }
+            HttpWebResponse response = (HttpWebResponse) request.GetResponse();
+            using (StreamReader reader = new StreamReader(response.GetResponseStream())) Html = reader.ReadToEnd();
+            Url = response.ResponseUri;
+            return response;
+        }
+
+        public void Get(string path)
+        {
+            Open(path).Close();
         }
 
         /// <summary>Posts the page back; fields are pairs of a name suffix and a value, target the control that posts.</summary>
-        public string PostBack(string target, params string[] fields)
+        public void PostBack(string target, params string[] fields)
         {
-            Dictionary<string, string> form = Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\"").Cast<Match>()
-                .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+            Dictionary<string, string> form = Inputs();
             for (int i = 0; i < fields.Length; i += 2) form[Name(fields[i])] = fields[i + 1];
-            if (target != null) form["__EVENTTARGET"] = Regex.Match(Html, "__doPostBack\\(&#39;([^&]*" + Regex.Escape(target) + ")&#39;").Groups[1].Value;
-            return Open(Url.ToString(), string.Join("&", form.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
+            if (target != null) form["__EVENTTARGET"] = Regex.Match(Html, @"__doPostBack\(\\?&#39;([^&\\]*" + Regex.Escape(target) + @")\\?&#39;").Groups[1].Value;
+            Open(Url.ToString(), string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value)))).Close();
         }
 
         /// <summary>Clicks the image button whose name ends so.</summary>
-        public string Click(string button, params string[] fields)
+        public void Click(string button, params string[] fields)
         {
             string name = Name(button);
-            return PostBack(null, fields.Concat(new[] { name + ".x", "1", name + ".y", "1" }).ToArray());
+            PostBack(null, fields.Concat(new[] { name + ".x", "1", name + ".y", "1" }).ToArray());
         }
 
         /// <summary>Clicks the link button (a menu button) that shows this text.</summary>
-        public string ClickLink(string text)
+        public void ClickLink(string text)
         {
-            return PostBack(Regex.Match(Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">" + Regex.Escape(text) + "</a>").Groups[1].Value);
+            PostBack(Regex.Match(Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">" + Regex.Escape(text) + "</a>").Groups[1].Value);
         }
 
-        /// <summary>The inner html of the element whose id ends so.</summary>
+        /// <summary>Picks an option of the list whose name ends so, as its AutoPostBack does.</summary>
+        public void Select(string list, string value)
+        {
+            PostBack(list, list, value);
+        }
+
+        /// <summary>The inner html of the element whose id ends so, entities decoded.</summary>
         public string Inner(string idSuffix)
         {
-            return Regex.Match(Html, "id=\"[^\"]*" + Regex.Escape(idSuffix) + "\"[^>]*>(.*?)</", RegexOptions.Singleline).Groups[1].Value;
+            return WebUtility.HtmlDecode(Regex.Match(Html, "id=\"[^\"]*" + Regex.Escape(idSuffix) + "\"[^>]*>(.*?)</", RegexOptions.Singleline).Groups[1].Value);
+        }
+
+        /// <summary>The options (value, text) of the list whose name ends so.</summary>
+        public List<KeyValuePair<string, string>> Options(string list)
+        {
+            string select = Regex.Match(Html, "<select name=\"[^\"]*" + Regex.Escape(list) + "\".*?</select>", RegexOptions.Singleline).Value;
+            return Regex.Matches(select, "<option (?:selected=\"selected\" )?value=\"([^\"]*)\">([^<]*)<").Cast<Match>()
+                .Select(m => new KeyValuePair<string, string>(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value))).ToList();
+        }
+
+        /// <summary>The rows of the page's tables, cells joined by '|'.</summary>
+        public List<string> Rows()
+        {
+            return Regex.Matches(Html, "<tr.*?</tr>", RegexOptions.Singleline).Cast<Match>()
+                .Select(row => string.Join("|", Regex.Matches(row.Value, "<t[dh][^>]*>(.*?)</t[dh]>", RegexOptions.Singleline).Cast<Match>().Select(c => WebUtility.HtmlDecode(c.Groups[1].Value.Trim())))).ToList();
         }
 
         private string Name(string suffix)
@@ -61,24 +100,22 @@ namespace CountWidget.Tests.Web
             return match.Success ? match.Groups[1].Value : suffix;
         }
 
-        private string Open(string url, string form)
+        // the page's text, hidden and password boxes and its lists' selected options that are not disabled
+        private Dictionary<string, string> Inputs()
         {
-            HttpWebRequest request = (HttpWebRequest) WebRequest.Create(url);
-            request.CookieContainer = cookies;
-            if (form != null)
+            Dictionary<string, string> form = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(Html, "<input ([^>]*)>"))
             {
-                byte[] body = Encoding.UTF8.GetBytes(form);
-                request.Method = "POST";
-                request.ContentType = "application/x-www-form-urlencoded";
-                using (Stream stream = request.GetRequestStream()) stream.Write(body, 0, body.Length);
+                Dictionary<string, string> a = Regex.Matches(input.Groups[1].Value, "(\\w+)=\"([^\"]*)\"").Cast<Match>().GroupBy(m => m.Groups[1].Value).ToDictionary(g => g.Key, g => WebUtility.HtmlDecode(g.First().Groups[2].Value));
+                if (a.ContainsKey("name") && !a.ContainsKey("disabled") && new[] { "text", "hidden", "password" }.Contains(a.ContainsKey("type") ? a["type"] : "")) form[a["name"]] = a.ContainsKey("value") ? a["value"] : "";
             }
-            using (HttpWebResponse response = (HttpWebResponse) request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            foreach (Match select in Regex.Matches(Html, "<select name=\"([^\"]*)\".*?</select>", RegexOptions.Singleline))
             {
-                Url = response.ResponseUri;
-                Html = reader.ReadToEnd();
+                if (Regex.IsMatch(select.Value, "^<select[^>]* disabled=")) continue;
+                Match selected = Regex.Match(select.Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+                if (selected.Success) form[select.Groups[1].Value] = WebUtility.HtmlDecode(selected.Groups[1].Value);
             }
-            return Html;
+            return form;
         }
     }
 }
