@@ -54,9 +54,8 @@ namespace CountWidgetWeb.Util
                         break;
 
                     case "Purchase":
-                        // This target has no scheme, so the browser treats it as a path relative
-                        // to the current page rather than an outside site.
-                        HttpContext.Current.Response.Redirect("www.vendor.example?purchase.aspx?product=countwidget");
+                        // the vendor's purchase page, an outside site
+                        HttpContext.Current.Response.Redirect("http://www.vendor.example?purchase.aspx?product=countwidget");
                         break;
 
                     case "Editors":

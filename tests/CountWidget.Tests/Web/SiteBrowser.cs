@@ -20,6 +20,9 @@ namespace CountWidget.Tests.Web
 
         public string Html { get; private set; } = "";
         public Uri Url { get; private set; }
+        /// <summary>The Location of the last answer; posts back follow it only while Follow is true.</summary>
+        public string Location { get; private set; }
+        public bool Follow { get; set; } = true;
 
         /// <summary>Requests a page; with follow false, returns the status and Location instead of following.</summary>
         public HttpWebResponse Open(string path, string form = null, bool follow = true)
@@ -37,6 +40,7 @@ namespace CountWidget.Tests.Web
             HttpWebResponse response = (HttpWebResponse) request.GetResponse();
             using (StreamReader reader = new StreamReader(response.GetResponseStream())) Html = reader.ReadToEnd();
             Url = response.ResponseUri;
+            Location = response.Headers["Location"];
             return response;
         }
 
@@ -51,7 +55,7 @@ namespace CountWidget.Tests.Web
             Dictionary<string, string> form = Inputs();
             for (int i = 0; i < fields.Length; i += 2) form[Name(fields[i])] = fields[i + 1];
             if (target != null) form["__EVENTTARGET"] = Regex.Match(Html, @"__doPostBack\(\\?&#39;([^&\\]*" + Regex.Escape(target) + @")\\?&#39;").Groups[1].Value;
-            Open(Url.ToString(), string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value)))).Close();
+            Open(Url.ToString(), string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value))), Follow).Close();
         }
 
         /// <summary>Clicks the image button whose name ends so.</summary>

@@ -59,6 +59,9 @@ namespace CountWidget.Tests.Web
                 Assert.Equal(click[2], browser.Url.AbsolutePath);
                 Assert.Contains("menubuttonselected", browser.Html);
             }
+            browser.Follow = false;
+            browser.ClickLink("Purchase");
+            Assert.StartsWith("http://www.vendor.example", browser.Location);
         }
 
         [Fact]
