@@ -34,11 +34,8 @@ namespace LorriFen.Widgets.StorageWidget.StorageWidgetService
             /// </summary>
             public RecordSet FindRecordSet(int companyID, string licenseKey, int recordSetID)
             {
-                // initial value
-                RecordSet recordSet = null;
-                
-                // return value
-                return recordSet;
+                // the record set, when it belongs to this company
+                return Run("FindRecordSet", companyID, licenseKey, gateway => FindCompanyRecordSet(gateway, companyID, recordSetID));
             }
             #endregion
     
@@ -48,11 +45,8 @@ namespace LorriFen.Widgets.StorageWidget.StorageWidgetService
             /// </summary>
             public RecordSet FindRecordSetByParentID(int companyID, string licenseKey, int parentRecordSetID)
             {
-                // initial value
-                RecordSet recordSet = null;
-                
-                // return value
-                return recordSet;
+                // the company's first record set (by RecordSetID) under this parent
+                return Run("FindRecordSetByParentID", companyID, licenseKey, gateway => gateway.LoadRecordSets()?.Where(recordSet => (recordSet.CompanyID == companyID) && (recordSet.ParentRecordSetID == parentRecordSetID)).OrderBy(recordSet => recordSet.RecordSetID).FirstOrDefault());
             }
             #endregion
     
@@ -62,11 +56,12 @@ namespace LorriFen.Widgets.StorageWidget.StorageWidgetService
             /// </summary>
             public RecordSet LoadRecordSetList(int companyID, string licenseKey, int recordSetListID)
             {
-                // initial value
-                RecordSet recordSet = null;
-                
-                // return value
-                return recordSet;
+                return Run("LoadRecordSetList", companyID, licenseKey, gateway =>
+                {
+                    // find the company's RecordSetList row, then the record set it names
+                    RecordSetList recordSetList = gateway.FindRecordSetList(recordSetListID);
+                    return ((recordSetList != null) && (recordSetList.CompanyID == companyID)) ? FindCompanyRecordSet(gateway, companyID, recordSetList.RecordSetID) : null;
+                });
             }
             #endregion
     
@@ -76,11 +71,12 @@ namespace LorriFen.Widgets.StorageWidget.StorageWidgetService
             /// </summary>
             public Login PerformLoginByCompayName(int companyID, string licenseKey, string companyName, string password)
             {
-                // initial value
-                Login login = null;
-               
-                // return value
-                return login;
+                return Run("PerformLoginByCompayName", companyID, licenseKey, gateway =>
+                {
+                    // find the company by its name and password, then its login
+                    Company company = gateway.LoadCompanys()?.FirstOrDefault(found => (found.Name == companyName) && (found.Password == password));
+                    return (company != null) ? gateway.FindLogin(company.LoginID) : null;
+                });
             }
             #endregion
 
@@ -90,11 +86,14 @@ namespace LorriFen.Widgets.StorageWidget.StorageWidgetService
             /// </summary>
             public Login PerformLoginByUserName(int companyID, string licenseKey, string userName, string password)
             {
-                // initial value
-                Login login = null;
-                
-                // return value
-                return login;
+                return Run("PerformLoginByUserName", companyID, licenseKey, gateway =>
+                {
+                    // find the login by its name, as the site's LoginControl does, and confirm the password
+                    Login login = gateway.FindLogin(0, new Login { LoginName = userName, FindByLoginName = true });
+                    if ((login == null) || (login.CompanyID != companyID)) return null;
+                    login.ConfirmPassword = password;
+                    return login.ComparePasswords() ? login : null;
+                });
             }
             #endregion
         
@@ -104,9 +103,12 @@ namespace LorriFen.Widgets.StorageWidget.StorageWidgetService
             /// </summary>
             public RecordSet SaveRecordSet(int companyID, string licenseKey, RecordSet recordSet)
             {
-                // The argument is handed back unchanged; companyID and licenseKey are not checked,
-                // and a null recordSet comes back as null.
-                return recordSet;
+                return Run("SaveRecordSet", companyID, licenseKey, gateway =>
+                {
+                    // insert or update the record set for this company
+                    recordSet.CompanyID = companyID;
+                    return gateway.SaveRecordSet(ref recordSet) ? recordSet : null;
+                });
             }
             #endregion
     
@@ -116,9 +118,12 @@ namespace LorriFen.Widgets.StorageWidget.StorageWidgetService
             /// </summary>
             public Login SaveLogin(int companyID, string licenseKey, Login login)
             {
-                // The login passed in is returned as is, with no check of companyID or licenseKey;
-                // a null login returns null.
-                return login;
+                return Run("SaveLogin", companyID, licenseKey, gateway =>
+                {
+                    // insert or update the login for this company
+                    login.CompanyID = companyID;
+                    return gateway.SaveLogin(ref login) ? login : null;
+                });
             }
             #endregion
     
@@ -128,11 +133,67 @@ namespace LorriFen.Widgets.StorageWidget.StorageWidgetService
             /// </summary>
             public RecordSetList SaveRecordSetList(int companyID, string licenseKey, string name, List<RecordSet> recordSets)
             {
+                return Run("SaveRecordSetList", companyID, licenseKey, gateway =>
+                {
+                    // one RecordSetList row per record set, in order; the first row saved is returned
+                    RecordSetList first = null;
+                    for (int index = 0; index < recordSets.Count; index++)
+                    {
+                        RecordSetList recordSetList = new RecordSetList { CompanyID = companyID, RecordSetListName = name, RecordSetID = recordSets[index].RecordSetID, ListOrder = index };
+                        if (gateway.SaveRecordSetList(ref recordSetList) && (first == null)) first = recordSetList;
+                    }
+                    return first;
+                });
+            }
+            #endregion
+
+            #region Run<T>(string methodName, int companyID, string licenseKey, Func<DataGateway.Gateway, T> operation)
+            /// <summary>
+            /// This method runs an operation with a new Gateway when the company exists and the licenseKey is
+            /// valid for it, else returns null; an error is shown on the server when a hook is set
+            /// </summary>
+            private T Run<T>(string methodName, int companyID, string licenseKey, Func<DataGateway.Gateway, T> operation) where T : class
+            {
                 // initial value
-                RecordSetList recordSetList = null;
-                
+                T result = null;
+
+                try
+                {
+                    // create a new Gateway object
+                    DataGateway.Gateway gateway = new DataGateway.Gateway();
+
+                    // find the Company for the companyID passed in
+                    Company company = gateway.FindCompany(companyID);
+
+                    // if the company object exists and the license passed in is valid
+                    if ((company != null) && (company.IsValidLicense(licenseKey)))
+                    {
+                        // perform the operation
+                        result = operation(gateway);
+                    }
+                }
+                catch (Exception)
+                {
+                    // if a hook is set
+                    if (this.HasShowMessageOnServer)
+                    {
+                        this.ShowMessageOnServer("An error occurred in the StorageWidgetService." + methodName + " method");
+                    }
+                }
+
                 // return value
-                return recordSetList;
+                return result;
+            }
+            #endregion
+
+            #region FindCompanyRecordSet(DataGateway.Gateway gateway, int companyID, int recordSetID)
+            /// <summary>
+            /// This method returns the RecordSet for the recordSetID when it belongs to the company
+            /// </summary>
+            private static RecordSet FindCompanyRecordSet(DataGateway.Gateway gateway, int companyID, int recordSetID)
+            {
+                RecordSet recordSet = gateway.FindRecordSet(recordSetID);
+                return ((recordSet != null) && (recordSet.CompanyID == companyID)) ? recordSet : null;
             }
             #endregion
         #endregion

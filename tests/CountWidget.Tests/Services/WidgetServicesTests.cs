@@ -13,6 +13,7 @@ using Xunit;
 using CountService = LorriFen.Widgets.CountWidget.CountWidgetService.CountWidgetService;
 using CountWidgetServiceClient = CountWidgetWeb.CountWidgetService.CountWidgetServiceClient;
 using OutBoxService = LorriFen.Widgets.OutBoxWidget.OutBoxWidgetService.OutBoxWidgetService;
+using StorageService = LorriFen.Widgets.StorageWidget.StorageWidgetService.StorageWidgetService;
 
 namespace CountWidget.Tests.Services
 {
@@ -124,6 +125,46 @@ namespace CountWidget.Tests.Services
 
             List<OutBox> unsent = gateway.LoadOutBoxs(new OutBox { LoadUnsentMessages = true });
             Assert.Equal(list.SubscriberListID, unsent.Single(o => o.Subject == "Subject " + tag).SubscriberListID);
+        }
+
+        [Fact]
+        public void StorageService_SavesAndFindsRecordSetsAndLists_LogsIn_AndAWrongKeyGetsNull()
+        {
+            string key = "key-" + tag;
+            Company company = NewCompany(key);
+            RecordSet parent = null;
+            Login login = null;
+            Action<Action<IStorageWidgetService>> callStorage = calls => CallHosted(new StorageService(), typeof(IStorageWidgetService), (binding, address) =>
+            {
+                ChannelFactory<IStorageWidgetService> factory = new ChannelFactory<IStorageWidgetService>(binding, address);
+                calls(factory.CreateChannel());
+                factory.Close();
+            });
+
+            callStorage(service =>
+            {
+                parent = service.SaveRecordSet(company.CompanyID, key, new RecordSet { Name = "Parent " + tag });
+                RecordSet child = service.SaveRecordSet(company.CompanyID, key, new RecordSet { Name = "Child " + tag, ParentRecordSetID = parent.RecordSetID });
+                Assert.Equal("Parent " + tag, service.FindRecordSet(company.CompanyID, key, parent.RecordSetID).Name);
+                Assert.Equal(child.RecordSetID, service.FindRecordSetByParentID(company.CompanyID, key, parent.RecordSetID).RecordSetID);
+
+                RecordSetList list = service.SaveRecordSetList(company.CompanyID, key, "List " + tag, new List<RecordSet> { child, parent });
+                Assert.Equal("Child " + tag, service.LoadRecordSetList(company.CompanyID, key, list.RecordSetListID).Name);
+
+                login = service.SaveLogin(company.CompanyID, key, new Login { LoginName = "u" + tag, Password = "secret", EmailAddress = tag + "@example.com", Active = true });
+                Assert.Equal(login.LoginID, service.PerformLoginByUserName(company.CompanyID, key, "u" + tag, "secret").LoginID);
+                Assert.Null(service.PerformLoginByUserName(company.CompanyID, key, "u" + tag, "wrong"));
+            });
+            Assert.Equal(new[] { 0, 1 }, gateway.LoadRecordSetLists().Where(row => row.RecordSetListName == "List " + tag).Select(row => row.ListOrder));
+
+            company.LoginID = login.LoginID;
+            company.Password = "co-secret";
+            Assert.True(gateway.SaveCompany(ref company));
+            callStorage(service =>
+            {
+                Assert.Equal("u" + tag, service.PerformLoginByCompayName(company.CompanyID, key, company.Name, "co-secret").LoginName);
+                Assert.Null(service.FindRecordSet(company.CompanyID, "wrong-" + tag, parent.RecordSetID));
+            });
         }
     }
 }
