@@ -459,11 +459,7 @@ CREATE TABLE "OutBox" (
     ToPhoneNumber text,
     LicenseKey text -- after the others: OutBoxReader reads it last, at 20
 );
-CREATE FUNCTION OutBox_Insert("Attempts" integer, "Cancelled" boolean, "CancelledReason" text, "CompanyID" integer, "EmailAccountID" integer, "FromEmail" text, "FromName" text, "ImagePath" text, "ImagePlacement" integer, "MessageBody" text, "SendTime" timestamp, "Sent" boolean, "SentTime" timestamp, "SiteID" integer, "Subject" text, "SubscriberListID" integer, "ToEmail" text, "ToName" text, "ToPhoneNumber" text, "LicenseKey" text) RETURNS integer LANGUAGE sql AS $$
-    INSERT INTO "OutBox" (Attempts, Cancelled, CancelledReason, CompanyID, EmailAccountID, FromEmail, FromName, ImagePath, ImagePlacement, MessageBody, SendTime, Sent, SentTime, SiteID, Subject, SubscriberListID, ToEmail, ToName, ToPhoneNumber, LicenseKey)
-    VALUES ("Attempts", "Cancelled", "CancelledReason", "CompanyID", "EmailAccountID", "FromEmail", "FromName", "ImagePath", "ImagePlacement", "MessageBody", "SendTime", "Sent", "SentTime", "SiteID", "Subject", "SubscriberListID", "ToEmail", "ToName", "ToPhoneNumber", "LicenseKey")
-    RETURNING OutboxID;
-$$;
+-- OutBox_Insert follows SubscriberListDetail, whose rows it reads
 CREATE FUNCTION OutBox_UpdateAll("Attempts" integer, "Cancelled" boolean, "CancelledReason" text, "CompanyID" integer, "EmailAccountID" integer, "FromEmail" text, "FromName" text, "ImagePath" text, "ImagePlacement" integer, "MessageBody" text, "SendTime" timestamp, "Sent" boolean, "SentTime" timestamp, "SiteID" integer, "Subject" text, "SubscriberListID" integer, "ToEmail" text, "ToName" text, "ToPhoneNumber" text, "LicenseKey" text, "OutboxID" integer) RETURNS integer LANGUAGE sql AS $$
     WITH changed AS (UPDATE "OutBox" SET Attempts = "Attempts", Cancelled = "Cancelled", CancelledReason = "CancelledReason", CompanyID = "CompanyID", EmailAccountID = "EmailAccountID", FromEmail = "FromEmail", FromName = "FromName", ImagePath = "ImagePath", ImagePlacement = "ImagePlacement", MessageBody = "MessageBody", SendTime = "SendTime", Sent = "Sent", SentTime = "SentTime", SiteID = "SiteID", Subject = "Subject", SubscriberListID = "SubscriberListID", ToEmail = "ToEmail", ToName = "ToName", ToPhoneNumber = "ToPhoneNumber", LicenseKey = "LicenseKey"
         WHERE OutboxID = "OutboxID" RETURNING 1)
@@ -673,6 +669,22 @@ CREATE FUNCTION SubscriberListDetail_FindByPrimaryKey("SubscriberListDetailID" i
 $$;
 CREATE FUNCTION SubscriberListDetail_FetchAll() RETURNS SETOF "SubscriberListDetail" LANGUAGE sql AS $$
     SELECT * FROM "SubscriberListDetail" ORDER BY SubscriberListDetailID;
+$$;
+CREATE FUNCTION OutBox_Insert("Attempts" integer, "Cancelled" boolean, "CancelledReason" text, "CompanyID" integer, "EmailAccountID" integer, "FromEmail" text, "FromName" text, "ImagePath" text, "ImagePlacement" integer, "MessageBody" text, "SendTime" timestamp, "Sent" boolean, "SentTime" timestamp, "SiteID" integer, "Subject" text, "SubscriberListID" integer, "ToEmail" text, "ToName" text, "ToPhoneNumber" text, "LicenseKey" text) RETURNS integer LANGUAGE sql AS $$
+    -- a row with a SubscriberListID above 0 and no ToEmail is queued once per subscriber of that list, with the
+    -- subscriber's ToEmail and ToName; an empty list queues nothing and returns null. Any other row is queued as passed.
+    WITH recipient AS (
+        SELECT "ToEmail" AS ToEmail, "ToName" AS ToName, 0 AS SubscriberListDetailID
+        WHERE NOT (coalesce("SubscriberListID", 0) > 0 AND coalesce("ToEmail", '') = '')
+        UNION ALL
+        SELECT ToEmail, ToName, SubscriberListDetailID FROM "SubscriberListDetail"
+        WHERE coalesce("SubscriberListID", 0) > 0 AND coalesce("ToEmail", '') = '' AND SubscriberListID = "SubscriberListID"),
+    queued AS (
+        INSERT INTO "OutBox" (Attempts, Cancelled, CancelledReason, CompanyID, EmailAccountID, FromEmail, FromName, ImagePath, ImagePlacement, MessageBody, SendTime, Sent, SentTime, SiteID, Subject, SubscriberListID, ToEmail, ToName, ToPhoneNumber, LicenseKey)
+        SELECT "Attempts", "Cancelled", "CancelledReason", "CompanyID", "EmailAccountID", "FromEmail", "FromName", "ImagePath", "ImagePlacement", "MessageBody", "SendTime", "Sent", "SentTime", "SiteID", "Subject", "SubscriberListID", recipient.ToEmail, recipient.ToName, "ToPhoneNumber", "LicenseKey"
+        FROM recipient ORDER BY SubscriberListDetailID
+        RETURNING OutboxID)
+    SELECT min(OutboxID) FROM queued;
 $$;
 
 -- SubscriberList

@@ -108,12 +108,13 @@ namespace CountWidget.Tests.Services
                 SubscriberListDetail removed = service.AddSubscriberListDetail(new SubscriberListDetail { CompanyID = company.CompanyID, LicenseKey = key, SubscriberListID = list.SubscriberListID, ToEmail = "removed@example.com" });
                 Assert.Equal(new[] { "kept@example.com", "removed@example.com" }, service.FindSubscriberListDetail(list).Select(d => d.ToEmail));
 
+                // a message to the list is queued once per subscriber
+                OutBox message = new OutBox { CompanyID = company.CompanyID, FromEmail = "from@example.com", Subject = "Subject " + tag, MessageBody = "Body" };
+                Assert.True(service.SendMessageToSubscriberList(message, list));
+
                 // the detail removed is the one passed in, not the row numbered like its list
                 Assert.True(service.RemoveSubscriberListDetail(removed));
                 Assert.Equal(new[] { kept.SubscriberListDetailID }, service.FindSubscriberListDetail(list).Select(d => d.SubscriberListDetailID));
-
-                OutBox message = new OutBox { CompanyID = company.CompanyID, FromEmail = "from@example.com", ToEmail = "to@example.com", Subject = "Subject " + tag, MessageBody = "Body" };
-                Assert.True(service.SendMessageToSubscriberList(message, list));
 
                 // a company without a licence key, or a caller with a wrong key, is refused
                 Assert.Null(service.AddSubscriberList(new SubscriberList { CompanyID = unlicensed.CompanyID, LicenseKey = "", SubscriberListName = "List " + tag }));
@@ -124,7 +125,8 @@ namespace CountWidget.Tests.Services
             });
 
             List<OutBox> unsent = gateway.LoadOutBoxs(new OutBox { LoadUnsentMessages = true });
-            Assert.Equal(list.SubscriberListID, unsent.Single(o => o.Subject == "Subject " + tag).SubscriberListID);
+            Assert.Equal(new[] { "kept@example.com|" + list.SubscriberListID, "removed@example.com|" + list.SubscriberListID },
+                unsent.Where(o => o.Subject == "Subject " + tag).Select(o => o.ToEmail + "|" + o.SubscriberListID));
         }
 
         [Fact]
