@@ -12,7 +12,6 @@ if [ ${#need[@]} -gt 0 ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 
-export MONO_IOMAP=all
 bash scripts/db.sh
 dotnet build CountWidget.sln
 # the web site tests and the members' pages tests run against the started site; it stops when the tests end

@@ -124,6 +124,18 @@ namespace CountWidget.Tests.Web
         }
 
         [Fact]
+        public void DemoPage_ShowsTheTypedNumberDigitByDigit_AndIntValueForANonNumber()
+        {
+            foreach (string[] typed in new[] { new[] { "1234", "1234" }, new[] { "abc", "-1" } })
+            {
+                browser.Get("DemoPage.aspx");
+                browser.Click("UpdateCountButton2", "ManualDisplay$TextBox", typed[0]);
+                string digits = string.Concat(typed[1].Select(digit => "<span class=\"numbercontainerblackgold\">" + digit + "</span>"));
+                Assert.Matches("id=\"ctl00_MainContentArea_CountWidget1\" class=\"countwidgetcontrol1\">\\s*" + Regex.Escape(digits) + "\\s*</div>", browser.Html);
+            }
+        }
+
+        [Fact]
         public void CountWidget_UpdateCount_ShowsTheCountOneHigher_ForItsOwnCompanyAndKeyOnly()
         {
             Company company = new Company { Name = "Co " + tag, LicenseKey = "KEY-" + tag, Active = true };
