@@ -190,8 +190,8 @@ namespace ApplicationLogicComponent.DataOperations
 			{
 				InsertPageStoredProcedure cmd = null;
 				
-				// The "else" below fires for a wrong-typed parameter; a missing connector returns
-				// an empty result without throwing.
+				// The "else" below fires for a wrong-typed parameter; a missing connector also
+				// throws, from the outer "else".
 				if(parameters[0].ObjectValue as Page != null)
 				{
 					page = (Page)parameters[0].ObjectValue;
@@ -210,6 +210,10 @@ namespace ApplicationLogicComponent.DataOperations
 				{
 					throw new Exception("The database connection is not available.");
 				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return result;
 		}
@@ -230,8 +234,8 @@ namespace ApplicationLogicComponent.DataOperations
 			{
 				UpdatePageStoredProcedure cmd = null;
 				
-				// A wrong-typed parameter or missing connector returns an empty result; the
-				// exception below fires only when the writer returns no command.
+				// A wrong-typed parameter returns an empty result; the exceptions below fire
+				// when the writer returns no command or the connector is missing.
 				if(parameters[0].ObjectValue as Page != null)
 				{
 					page = (Page)parameters[0].ObjectValue;
@@ -262,6 +266,10 @@ namespace ApplicationLogicComponent.DataOperations
 						throw new Exception("The database connection is not available.");
 					}
 				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return result;	
 		}
