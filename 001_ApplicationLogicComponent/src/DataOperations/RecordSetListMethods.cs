@@ -190,8 +190,8 @@ namespace ApplicationLogicComponent.DataOperations
 			{
 				InsertRecordSetListStoredProcedure cmd = null;
 				
-				// The "else" below fires for a wrong-typed parameter; a missing connector returns
-				// an empty result without throwing.
+				// The "else" below fires for a wrong-typed parameter; a missing connector throws
+				// the same message.
 				if(parameters[0].ObjectValue as RecordSetList != null)
 				{
 					recordSetList = (RecordSetList)parameters[0].ObjectValue;
@@ -213,6 +213,10 @@ namespace ApplicationLogicComponent.DataOperations
 					throw new Exception("The database connection is not available.");
 				}
 			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
+			}
 			return result;
 		}
 
@@ -232,8 +236,8 @@ namespace ApplicationLogicComponent.DataOperations
 			{
 				UpdateRecordSetListStoredProcedure cmd = null;
 				
-				// A wrong-typed parameter or missing connector returns an empty result; the
-				// exception below fires only when the writer returns no command.
+				// A wrong-typed parameter returns an empty result; the exception below fires
+				// when the writer returns no command or the connector is missing.
 				if(parameters[0].ObjectValue as RecordSetList != null)
 				{
 					recordSetList = (RecordSetList)parameters[0].ObjectValue;
@@ -262,6 +266,10 @@ namespace ApplicationLogicComponent.DataOperations
 						throw new Exception("The database connection is not available.");
 					}
 				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return result;	
 		}
