@@ -35,15 +35,14 @@ namespace ApplicationLogicComponent.DataOperations
 
             //Assign a boolean value as an indication if the connection is available
             result.Boolean = new ApplicationLogicComponent.DataBridge.NullableBoolean();
-            // This never yields False: a missing or closed connection throws instead. So
-            // result.Boolean.Value is True whenever the method returns.
+            // A missing or closed connection yields False; an open connection yields True.
             if (dataConnector != null && dataConnector.Connected == true)
             {
                 result.Boolean.Value = NullableBooleanEnum.True;
             }
             else
             {
-                throw new System.Exception("The database connection is not available.");
+                result.Boolean.Value = NullableBooleanEnum.False;
             }
 
             return result;
