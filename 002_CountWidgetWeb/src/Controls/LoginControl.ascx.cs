@@ -281,7 +281,7 @@ namespace CountWidgetWeb.Controls
                 if (HasCurrentLogin)
                 {
                     // Create the Users Name
-                    this.WelcomeLabel.Text = "Welcome " + this.CurrentLogin.Name;
+                    this.WelcomeLabel.Text = "Welcome " + HttpUtility.HtmlEncode(this.CurrentLogin.Name);
 
                     // Display the user name
                     WelcomeLabel.Visible = true;
