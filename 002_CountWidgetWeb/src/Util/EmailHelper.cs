@@ -195,7 +195,19 @@ namespace CountWidgetWeb.Util
                     mailClient.Credentials = credentials;
                     
                     // Send the message
-                    mailClient.Send(message);
+                    try
+                    {
+                        mailClient.Send(message);
+                    }
+                    finally
+                    {
+                        // release the attachment and remove the copied image
+                        message.Dispose();
+                        if (File.Exists(path))
+                        {
+                            File.Delete(path);
+                        }
+                    }
 
                     // Set te return value
                     sent = true;
@@ -265,7 +277,7 @@ namespace CountWidgetWeb.Util
                                     "<br/><br/>To activate your account please click here:<br/><br/>[ACTIVATIONLINK]";
 
                 // Create the link
-                string link = "www.pagetally.example/Activate.aspx?id=" + user.UserID.ToString() + "&email=" + user.EmailAddress;
+                string link = "www.pagetally.example/Activate.aspx?id=" + user.UserID.ToString() + "&email=" + Uri.EscapeDataString(user.EmailAddress);
 
                 // replace the activation link
                 message = message.Replace("[ACTIVATIONLINK]", link);
@@ -303,7 +315,7 @@ namespace CountWidgetWeb.Util
                                     "<br/><br/>[ACTIVATIONLINK]";
 
                 // Create the link
-                string link = "www.pagetally.example/Activate.aspx?id=" + user.UserID.ToString() + "&email=" + user.EmailAddress;
+                string link = "www.pagetally.example/Activate.aspx?id=" + user.UserID.ToString() + "&email=" + Uri.EscapeDataString(user.EmailAddress);
 
                 // replace the activation link
                 message = message.Replace("[ACTIVATIONLINK]", link);
