@@ -79,6 +79,11 @@ namespace LorriFen.Widgets.OutBoxWidget.OutBoxWidgetService
                             blockList = null;
                         }
                     }
+                    else
+                    {
+                        // Set the blockList to null to indicate a failure
+                        blockList = null;
+                    }
                 }
 
                 // return value
@@ -136,6 +141,11 @@ namespace LorriFen.Widgets.OutBoxWidget.OutBoxWidgetService
                             subscriberList = null;
                         }
                     }
+                    else
+                    {
+                        // Set the subscriberList to null to indicate a failure
+                        subscriberList = null;
+                    }
                 }
 
                 // return value
@@ -192,6 +202,11 @@ namespace LorriFen.Widgets.OutBoxWidget.OutBoxWidgetService
                             // Set the subscriberListDetail to null to indicate a failure
                             subscriberListDetail = null;
                         }
+                    }
+                    else
+                    {
+                        // Set the subscriberListDetail to null to indicate a failure
+                        subscriberListDetail = null;
                     }
                 }
 

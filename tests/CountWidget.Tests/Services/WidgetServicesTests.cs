@@ -116,7 +116,8 @@ namespace CountWidget.Tests.Services
                 Assert.True(service.RemoveSubscriberListDetail(removed));
                 Assert.Equal(new[] { kept.SubscriberListDetailID }, service.FindSubscriberListDetail(list).Select(d => d.SubscriberListDetailID));
 
-                // a company without a licence key, or a caller with a wrong key, is refused
+                // no company, a company without a licence key, or a caller with a wrong key, is refused
+                Assert.Null(service.AddSubscriberList(new SubscriberList { CompanyID = 0, LicenseKey = key, SubscriberListName = "List " + tag }));
                 Assert.Null(service.AddSubscriberList(new SubscriberList { CompanyID = unlicensed.CompanyID, LicenseKey = "", SubscriberListName = "List " + tag }));
                 Assert.Null(service.SendOutBoxItem(new OutBox { CompanyID = unlicensed.CompanyID, FromEmail = "from@example.com", ToEmail = "to@example.com", MessageBody = "Body" }));
                 list.LicenseKey = "wrong-" + tag;
