@@ -29,13 +29,16 @@ namespace LorriFen.Widgets.OutBoxWidgets.MessageCaster
                 // caught below. The method then returns false and hands the error back through the
                 // ref parameter. If either argument is null it returns false and leaves the
                 // exception untouched.
+                // the Guid copy of the image and the message that holds it open
+                string path = "";
+                MailMessage msg = null;
+
                 try
                 {
                     // ensure the parameters are both valid
                     if ((outBox != null) && (emailAccount != null))
                     {
                         // locals
-                        string path = "";
                         // Built from the Guid copy's file name with the dots removed, so
                         // "<guid>.png" gives the id "<guid>png", which the HTML references as
                         // cid:<guid>png.
@@ -105,7 +108,7 @@ namespace LorriFen.Widgets.OutBoxWidgets.MessageCaster
                         string server = emailAccount.MailServer;
                     
                         // Instantiate a new MailMessage
-                        MailMessage msg = new MailMessage();
+                        msg = new MailMessage();
                     
                         // populating the properties
                         msg.Body = outBox.MessageBody;
@@ -187,6 +190,19 @@ namespace LorriFen.Widgets.OutBoxWidgets.MessageCaster
                 {
                     // debug
                     exception = error;
+                }
+                finally
+                {
+                    // release the attachment's handle, then remove the temporary copy
+                    if (msg != null)
+                    {
+                        msg.Dispose();
+                    }
+
+                    if (File.Exists(path))
+                    {
+                        File.Delete(path);
+                    }
                 }
                 
                 // return value

@@ -79,7 +79,12 @@ namespace CountWidget.Tests.MessageCaster
         public void AQueuedMessageArrivesAtTheSmtpServerAndIsMarkedSent_AWrongKeyStaysUnsent()
         {
             Company company = NewCompany(100, 0);
-            OutBox queued = new OutBoxService().SendOutBoxItem(Message(company, SmtpStandIn.Password, "Hello"));
+            OutBox hello = Message(company, SmtpStandIn.Password, "Hello");
+            // with an inline image, whose copy in the working folder is removed once sent
+            hello.ImagePath = Path.Combine(Path.GetTempPath(), "logo-" + tag + ".png");
+            File.WriteAllBytes(hello.ImagePath, new byte[] { 137, 80, 78, 71 });
+            string[] images = Directory.GetFiles(".", "*.png");
+            OutBox queued = new OutBoxService().SendOutBoxItem(hello);
             OutBox wrongKey = Message(company, SmtpStandIn.Password, "Wrong key");
             wrongKey.LicenseKey = "wrong-" + tag;
             Assert.True(gateway.SaveOutBox(ref wrongKey));
@@ -87,10 +92,12 @@ namespace CountWidget.Tests.MessageCaster
             Tick();
 
             Assert.True(gateway.FindOutBox(queued.OutboxID).Sent);
-            Assert.Contains(smtp.Messages, m => m.Contains("Subject: Hello " + tag));
+            Assert.Contains(smtp.Messages, m => m.Contains("Subject: Hello " + tag) && m.Contains("logo-" + tag + ".png"));
+            Assert.Equal(images, Directory.GetFiles(".", "*.png"));
             OutBox left = gateway.FindOutBox(wrongKey.OutboxID);
             Assert.False(left.Sent || left.Cancelled);
             Assert.DoesNotContain(smtp.Messages, m => m.Contains("Wrong key " + tag));
+            File.Delete(hello.ImagePath);
         }
 
         [Fact]
