@@ -40,7 +40,10 @@ namespace LorriFen.Web.Controls
             protected void Page_Load(object sender, EventArgs e)
             {
                 // Add the assigned content panel
-                MainContent.Controls.Add(content);
+                if (HasContent)
+                {
+                    MainContent.Controls.Add(content);
+                }
 
                 // if not postback
                 if (! IsPostBack)
@@ -296,28 +299,28 @@ namespace LorriFen.Web.Controls
             /// </summary>
             public ExpandButtonClickHandler ExpandButtonClickHandler
             {
-                // Kept in view state rather than in a field, so it is read back from view state on
-                // each use. Null means no callback, and the click then only toggles.
+                // Kept in a field rather than in view state, so it must be assigned on each
+                // request. Null means no callback, and the click then only toggles.
                 get
                 {
                     // initial value
                     ExpandButtonClickHandler expandButtonClickHandler = null;
 
                     // if the ExpandButtonClickHandler exists
-                    if (this.ViewState["ExpandButtonClickHandler"] != null)
+                    if (this.clickHandler != null)
                     {
                         // Set the return value
-                        expandButtonClickHandler = (ExpandButtonClickHandler) this.ViewState["ExpandButtonClickHandler"];
+                        expandButtonClickHandler = this.clickHandler;
                     }
                     
                     // return value
                     return expandButtonClickHandler;
                 }
-                // Setting null removes the entry, so HasExpandButtonClickHandler becomes false.
+                // Setting null clears the field, so HasExpandButtonClickHandler becomes false.
                 set
                 {
-                    // Store the value for ExpandButtonClickHandler in the ViewState
-                    this.ViewState["ExpandButtonClickHandler"] = value;
+                    // Store the value for ExpandButtonClickHandler in the field
+                    this.clickHandler = value;
                 }
             }
             #endregion
@@ -480,7 +483,7 @@ namespace LorriFen.Web.Controls
             /// </summary>
             public bool HasExpandButtonClickHandler
             {
-                // Reads the handler back from view state on every call.
+                // Reads the handler back from its field on every call.
                 get
                 {
                     // initial value
@@ -715,6 +718,14 @@ namespace LorriFen.Web.Controls
             /// including postbacks.
             /// </summary>
             private System.Web.UI.WebControls.Panel content;
+            #endregion
+
+            #region clickHandler
+            /// <summary>
+            /// Backing field for ExpandButtonClickHandler.
+            /// </summary>
+            [NonSerialized]
+            private ExpandButtonClickHandler clickHandler;
             #endregion
      
             #region MainContent
