@@ -54,6 +54,7 @@ namespace LorriFen.Web.Controls
                 ComboBox.AutoPostBack = true;
 
                 // Create the event handler
+                ComboBox.SelectedIndexChanged -= new System.EventHandler(ComboBoxSelectedIndexChanged);
                 ComboBox.SelectedIndexChanged += new System.EventHandler(ComboBoxSelectedIndexChanged);
             }
             #endregion
