@@ -149,6 +149,10 @@ namespace ApplicationLogicComponent.DataOperations
 					throw new Exception("The database connection is not available.");
 				}
 			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
+			}
 			return result;
 		}
 
@@ -182,6 +186,10 @@ namespace ApplicationLogicComponent.DataOperations
 				{
 					throw new Exception("The database connection is not available.");
 				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return result;
 		}
@@ -226,6 +234,10 @@ namespace ApplicationLogicComponent.DataOperations
 				{
 					throw new Exception("The database connection is not available.");
 				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return result;
 		}

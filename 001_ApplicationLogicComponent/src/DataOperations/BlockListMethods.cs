@@ -173,6 +173,10 @@ namespace ApplicationLogicComponent.DataOperations
 					throw new Exception( "The database connection is not available." );
 				}
 			}
+			else
+			{
+				throw new Exception( "The database connection is not available." );
+			}
 			return outputParameters;
         }
 
@@ -209,6 +213,10 @@ namespace ApplicationLogicComponent.DataOperations
 				{
 					throw new Exception( "The database connection is not available." );
 				}
+			}
+			else
+			{
+				throw new Exception( "The database connection is not available." );
 			}
 
 			return outputParameters;
@@ -260,6 +268,10 @@ namespace ApplicationLogicComponent.DataOperations
 						throw new Exception( "The database connection is not available." );
 					}
 				}
+			}
+			else
+			{
+				throw new Exception( "The database connection is not available." );
 			}
 
 			return outputParameters;  

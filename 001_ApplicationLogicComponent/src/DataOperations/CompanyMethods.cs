@@ -170,6 +170,10 @@ namespace ApplicationLogicComponent.DataOperations
 					throw new Exception( "The database connection is not available." );
 				}
 			}
+			else
+			{
+				throw new Exception( "The database connection is not available." );
+			}
 			return outputParameters;
         }
 
@@ -206,6 +210,10 @@ namespace ApplicationLogicComponent.DataOperations
 				{
 					throw new Exception( "The database connection is not available." );
 				}
+			}
+			else
+			{
+				throw new Exception( "The database connection is not available." );
 			}
 
 			return outputParameters;
@@ -257,6 +265,10 @@ namespace ApplicationLogicComponent.DataOperations
 						throw new Exception( "The database connection is not available." );
 					}
 				}
+			}
+			else
+			{
+				throw new Exception( "The database connection is not available." );
 			}
 
 			return outputParameters;  

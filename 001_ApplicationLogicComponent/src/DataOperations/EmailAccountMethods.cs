@@ -103,6 +103,10 @@ namespace ApplicationLogicComponent.DataOperations
 					throw new Exception("The database connection is not available.");
 				}
 			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
+			}
 
 			return returnValue;
 		}
@@ -143,6 +147,10 @@ namespace ApplicationLogicComponent.DataOperations
 				{
 					throw new Exception("The database connection is not available.");
 				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 
 			return returnValue;
@@ -191,6 +199,10 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 				}
 			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
+			}
 	
 
 			return returnValue;
@@ -207,7 +219,7 @@ namespace ApplicationLogicComponent.DataOperations
 			EmailAccount emailAccount;
 			bool success;
 
-			// This is the only connection check whose else branch belongs to it, so a null or
+			// As in the other methods, the else branch belongs to the connection check, so a null or
 			// closed connector always throws here.
 			if (dataConnector != null && dataConnector.Connected)
 			{

@@ -184,6 +184,8 @@ namespace ApplicationLogicComponent.DataOperations
 				else
 					throw new Exception("The database connection is not available.");
 			}
+			else
+				throw new Exception("The database connection is not available.");
 
 			// Return values
 			return returnValues;
@@ -225,6 +227,8 @@ namespace ApplicationLogicComponent.DataOperations
 				else
 					throw new Exception("The database connection is not available.");
 			}
+			else
+				throw new Exception("The database connection is not available.");
 
 			// Return values
 			return returnValues;
@@ -271,6 +275,8 @@ namespace ApplicationLogicComponent.DataOperations
 						throw new Exception("The database connection is not available.");
 				}
 			}
+			else
+				throw new Exception("The database connection is not available.");
 
 			// Return values
 			return returnValues;

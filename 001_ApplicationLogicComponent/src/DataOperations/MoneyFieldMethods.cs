@@ -183,6 +183,8 @@ namespace ApplicationLogicComponent.DataOperations
 				else
 					throw new Exception("The database connection is not available.");
 			}
+			else
+				throw new Exception("The database connection is not available.");
 
 			// Return values
 			return returnValues;
@@ -224,6 +226,8 @@ namespace ApplicationLogicComponent.DataOperations
 				else
 					throw new Exception("The database connection is not available.");
 			}
+			else
+				throw new Exception("The database connection is not available.");
 
 			// Return values
 			return returnValues;
@@ -270,6 +274,8 @@ namespace ApplicationLogicComponent.DataOperations
 						throw new Exception("The database connection is not available.");
 				}
 			}
+			else
+				throw new Exception("The database connection is not available.");
 
 			// Return values
 			return returnValues;

@@ -151,9 +151,8 @@ namespace ApplicationLogicComponent.DataOperations
 			if(dataConnector != null && dataConnector.Connected)
 			{
 				FindOutBoxStoredProcedure cmd = null;
-				// The "else" below pairs with this type test, not with the connection check, so a
-				// wrong-typed parameter raises the connection-unavailable message while a missing
-				// connector returns an empty result without throwing.
+				// The "else" below pairs with this type test, so a wrong-typed parameter raises the
+				// connection-unavailable message; a missing connector throws it from the outer "else".
 				if(parameters[0].ObjectValue as OutBox != null)
 				{
 					outBox = (OutBox)parameters[0].ObjectValue;
@@ -177,6 +176,10 @@ namespace ApplicationLogicComponent.DataOperations
 					throw new Exception("The database connection is not available.");
 				}
 			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
+			}
 			return result;
 		}
 
@@ -197,7 +200,7 @@ namespace ApplicationLogicComponent.DataOperations
 				InsertOutBoxStoredProcedure cmd = null;
 				
 				// The exception in the matching "else" fires for a wrong-typed parameter; a null
-				// or disconnected connector returns an empty result.
+				// or disconnected connector throws from the outer "else".
 				if(parameters[0].ObjectValue as OutBox != null)
 				{
 					outBox = (OutBox)parameters[0].ObjectValue;
@@ -219,6 +222,10 @@ namespace ApplicationLogicComponent.DataOperations
 					throw new Exception("The database connection is not available.");
 				}
 			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
+			}
 			return result;
 		}
 
@@ -238,8 +245,8 @@ namespace ApplicationLogicComponent.DataOperations
 			{
 				UpdateOutBoxStoredProcedure cmd = null;
 				
-				// A wrong-typed parameter or a missing connector returns an empty result silently;
-				// the exception below fires only when the writer returns no command.
+				// A wrong-typed parameter returns an empty result silently; the exceptions below
+				// fire when the writer returns no command or the connector is missing.
 				if(parameters[0].ObjectValue as OutBox != null)
 				{
 					outBox = (OutBox)parameters[0].ObjectValue;
@@ -268,6 +275,10 @@ namespace ApplicationLogicComponent.DataOperations
 						throw new Exception("The database connection is not available.");
 					}
 				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return result;	
 		}

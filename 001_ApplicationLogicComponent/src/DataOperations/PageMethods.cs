@@ -147,7 +147,7 @@ namespace ApplicationLogicComponent.DataOperations
 			{
 				FindPageStoredProcedure cmd = null;
 				// The "else" below pairs with this type test, so a wrong-typed parameter throws
-				// the connection message while a missing connector returns an empty result.
+				// the connection message; a missing connector throws it from the outer "else".
 				if(parameters[0].ObjectValue as Page != null)
 				{
 					page = (Page)parameters[0].ObjectValue;
@@ -170,6 +170,10 @@ namespace ApplicationLogicComponent.DataOperations
 				{
 					throw new Exception("The database connection is not available.");
 				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return result;
 		}

@@ -164,6 +164,10 @@ namespace ApplicationLogicComponent.DataOperations
                     throw new System.Exception("The database connection is not available.");
                 }
             }
+            else
+            {
+                throw new System.Exception("The database connection is not available.");
+            }
 
             return value;
         }
@@ -199,6 +203,10 @@ namespace ApplicationLogicComponent.DataOperations
                 {
                     throw new System.Exception("The database connection is not available.");
                 }
+            }
+            else
+            {
+                throw new System.Exception("The database connection is not available.");
             }
 
             return value;
@@ -243,6 +251,10 @@ namespace ApplicationLogicComponent.DataOperations
                         throw new System.Exception("The database connection is not available.");
                     }
                 }
+            }
+            else
+            {
+                throw new System.Exception("The database connection is not available.");
             }
 
             return value;

@@ -168,6 +168,10 @@ namespace ApplicationLogicComponent.DataOperations
                     throw new System.Exception("The database connection is not available.");
                 }
             }
+            else
+            {
+                throw new System.Exception("The database connection is not available.");
+            }
 
             return value;
         }
@@ -203,6 +207,10 @@ namespace ApplicationLogicComponent.DataOperations
                 {
                     throw new System.Exception("The database connection is not available.");
                 }
+            }
+            else
+            {
+                throw new System.Exception("The database connection is not available.");
             }
 
             return value;
@@ -247,6 +255,10 @@ namespace ApplicationLogicComponent.DataOperations
                         throw new System.Exception("The database connection is not available.");
                     }
                 }
+            }
+            else
+            {
+                throw new System.Exception("The database connection is not available.");
             }
 
             return value;

@@ -153,8 +153,8 @@ namespace ApplicationLogicComponent.DataOperations
         #region FindSubscriberList
         /// <summary>
         /// Looks up one subscriber list, using parameters[0] as the key. A parameters[0] that is
-        /// not a SubscriberList throws. A null or closed connector returns an empty result without
-        /// an exception. ObjectValue holds the match, or stays unset when none is found.
+        /// not a SubscriberList throws. A null or closed connector throws as well. ObjectValue
+        /// holds the match, or stays unset when none is found.
         /// </summary>
         internal PolymorphicObject FindSubscriberList(PolymorphicObjectCollection parameters, DataAccessComponent.DataManager.DataConnector dataConnector)
         {
@@ -199,6 +199,10 @@ namespace ApplicationLogicComponent.DataOperations
                     throw new Exception("The database connection is not available.");
                 }
             }
+            else
+            {
+                throw new Exception("The database connection is not available.");
+            }
 
             return result;
         }
@@ -208,7 +212,7 @@ namespace ApplicationLogicComponent.DataOperations
         /// <summary>
         /// Inserts the subscriber list in parameters[0], and result.IntegerValue carries the
         /// manager's return value. A parameters[0] that is not a SubscriberList throws. A null or
-        /// closed connector returns an empty result without throwing.
+        /// closed connector throws as well.
         /// </summary>
         internal PolymorphicObject InsertSubscriberList(PolymorphicObjectCollection parameters,
             DataAccessComponent.DataManager.DataConnector dataConnector)
@@ -248,6 +252,10 @@ namespace ApplicationLogicComponent.DataOperations
                     throw new Exception("The database connection is not available.");
                 }
             }
+            else
+            {
+                throw new Exception("The database connection is not available.");
+            }
 
             return result;
         }
@@ -257,8 +265,8 @@ namespace ApplicationLogicComponent.DataOperations
         /// <summary>
         /// Updates the subscriber list in parameters[0] and sets result.Boolean to True or False
         /// from the outcome. When the writer returns null, this throws. When parameters[0] is not a
-        /// SubscriberList or the connector is down, an empty result comes back without an
-        /// exception.
+        /// SubscriberList, an empty result comes back without an exception. A connector that is
+        /// down throws.
         /// </summary>
         internal PolymorphicObject UpdateSubscriberList(PolymorphicObjectCollection parameters,
             DataAccessComponent.DataManager.DataConnector dataConnector)
@@ -310,6 +318,10 @@ namespace ApplicationLogicComponent.DataOperations
                         throw new Exception("The database connection is not available.");
                     }
                 }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return result;

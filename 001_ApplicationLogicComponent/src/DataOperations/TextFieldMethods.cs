@@ -152,8 +152,8 @@ namespace ApplicationLogicComponent.DataOperations
         #region FindTextField
         /// <summary>
         /// Looks up one text field, using parameters[0] as the key. A parameters[0] that is not a
-        /// TextField throws. A null or closed connector returns an empty result without an
-        /// exception. ObjectValue stays unset when nothing matches.
+        /// TextField throws. A null or closed connector throws as well. ObjectValue stays unset
+        /// when nothing matches.
         /// </summary>
         internal PolymorphicObject FindTextField(PolymorphicObjectCollection parameters, DataAccessComponent.DataManager.DataConnector dataConnector)
         {
@@ -198,6 +198,10 @@ namespace ApplicationLogicComponent.DataOperations
                     throw new Exception("The database connection is not available.");
                 }
             }
+            else
+            {
+                throw new Exception("The database connection is not available.");
+            }
 
             return result;
         }
@@ -207,7 +211,7 @@ namespace ApplicationLogicComponent.DataOperations
         /// <summary>
         /// Inserts the text field in parameters[0], and result.IntegerValue carries the manager's
         /// return value. A parameters[0] that is not a TextField throws. A null or closed connector
-        /// returns an empty result without throwing.
+        /// throws as well.
         /// </summary>
         internal PolymorphicObject InsertTextField(PolymorphicObjectCollection parameters,
             DataAccessComponent.DataManager.DataConnector dataConnector)
@@ -247,6 +251,10 @@ namespace ApplicationLogicComponent.DataOperations
                     throw new Exception("The database connection is not available.");
                 }
             }
+            else
+            {
+                throw new Exception("The database connection is not available.");
+            }
 
             return result;
         }
@@ -255,8 +263,8 @@ namespace ApplicationLogicComponent.DataOperations
         #region UpdateTextField
         /// <summary>
         /// Updates the text field in parameters[0] and sets result.Boolean to True or False. When
-        /// the writer returns null, this throws. When parameters[0] is not a TextField or the
-        /// connector is down, an empty result comes back without an exception.
+        /// the writer returns null, this throws. When parameters[0] is not a TextField, an
+        /// empty result comes back without an exception. A connector that is down throws.
         /// </summary>
         internal PolymorphicObject UpdateTextField(PolymorphicObjectCollection parameters,
             DataAccessComponent.DataManager.DataConnector dataConnector)
@@ -308,6 +316,10 @@ namespace ApplicationLogicComponent.DataOperations
                         throw new Exception("The database connection is not available.");
                     }
                 }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return result;

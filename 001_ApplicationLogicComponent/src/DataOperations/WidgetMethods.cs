@@ -151,7 +151,7 @@ namespace ApplicationLogicComponent.DataOperations
         #region FindWidget
         /// <summary>
         /// Looks up one widget, using parameters[0] as the key. A parameters[0] that is not a
-        /// Widget throws. A null or closed connector returns an empty result without an exception.
+        /// Widget throws. A null or closed connector throws as well.
         /// ObjectValue stays unset when nothing matches.
         /// </summary>
         internal PolymorphicObject FindWidget(PolymorphicObjectCollection parameters, DataAccessComponent.DataManager.DataConnector dataConnector)
@@ -197,6 +197,10 @@ namespace ApplicationLogicComponent.DataOperations
                     throw new Exception("The database connection is not available.");
                 }
             }
+            else
+            {
+                throw new Exception("The database connection is not available.");
+            }
 
             return result;
         }
@@ -206,7 +210,7 @@ namespace ApplicationLogicComponent.DataOperations
         /// <summary>
         /// Inserts the widget in parameters[0], and result.IntegerValue carries the manager's
         /// return value. A parameters[0] that is not a Widget throws. A null or closed connector
-        /// returns an empty result without throwing.
+        /// throws as well.
         /// </summary>
         internal PolymorphicObject InsertWidget(PolymorphicObjectCollection parameters,
             DataAccessComponent.DataManager.DataConnector dataConnector)
@@ -246,6 +250,10 @@ namespace ApplicationLogicComponent.DataOperations
                     throw new Exception("The database connection is not available.");
                 }
             }
+            else
+            {
+                throw new Exception("The database connection is not available.");
+            }
 
             return result;
         }
@@ -254,8 +262,8 @@ namespace ApplicationLogicComponent.DataOperations
         #region UpdateWidget
         /// <summary>
         /// Updates the widget in parameters[0] and sets result.Boolean to True or False. When the
-        /// writer returns null, this throws. When parameters[0] is not a Widget or the connector is
-        /// down, an empty result comes back without an exception.
+        /// writer returns null, this throws. When parameters[0] is not a Widget, an empty
+        /// result comes back without an exception. A connector that is down throws.
         /// </summary>
         internal PolymorphicObject UpdateWidget(PolymorphicObjectCollection parameters,
             DataAccessComponent.DataManager.DataConnector dataConnector)
@@ -307,6 +315,10 @@ namespace ApplicationLogicComponent.DataOperations
                         throw new Exception("The database connection is not available.");
                     }
                 }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return result;
