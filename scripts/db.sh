@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Installs PostgreSQL 15 when missing, starts it, and loads 003's schema into a fresh database:
+# Installs PostgreSQL 15 when missing, starts it, and loads DataAccessComponent's schema into a fresh database:
 # database and role "countwidget" (password "countwidget") on 127.0.0.1:5432, the connection string the
 # programs' config files name. Run as root; running it again drops the database and loads it anew.
 set -euo pipefail
@@ -20,5 +20,5 @@ as_postgres -c "DO \$\$ BEGIN
 END \$\$"
 as_postgres -c "CREATE DATABASE countwidget OWNER countwidget"
 PGPASSWORD=countwidget psql -X -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -p 5432 -U countwidget -d countwidget \
-    -f 003_DataAccessComponentDataManager/sql/schema.sql >/dev/null
+    -f DataAccessComponent/sql/schema.sql >/dev/null
 echo "database countwidget loaded on 127.0.0.1:5432"

@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
-# Starts the CountWidget web site (002) on http://127.0.0.1 with what it needs, or stops it:
+# Starts the CountWidget web site (CountWidgetWeb) on http://127.0.0.1 with what it needs, or stops it:
 #   bash scripts/site.sh start    PostgreSQL with the schema (scripts/db.sh, only when the database is not
 #                                 there yet), the LicenseIT stand-in (stubs/LicenseIT, refuses every request),
-#                                 the 010 DataService host under Xvfb (count service on 127.0.0.1:8484),
-#                                 mono-fastcgi-server4 serving 002_CountWidgetWeb/src and nginx in front of it
+#                                 the DataService host under Xvfb (count service on 127.0.0.1:8484),
+#                                 mono-fastcgi-server4 serving CountWidgetWeb/src and nginx in front of it
 #   bash scripts/site.sh stop     stops what start started (PostgreSQL keeps running)
 # SITE_PORT (default 80: the login box sends new users to http://localhost/Join.aspx) and FASTCGI_PORT
 # (default 9000) change the ports. Run as root. Logs and process ids are in .run/site/.
@@ -11,10 +11,10 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 root=$(pwd)
 run=$root/.run/site
-site=$root/002_CountWidgetWeb/src
+site=$root/CountWidgetWeb/src
 port=${SITE_PORT:-80}
 fcgi_port=${FASTCGI_PORT:-9000}
-dataservice=010_LorriFenWidgetsWebServiceDataSer/bin/Debug/net48/LorriFen.Widgets.WebService.DataService.exe
+dataservice=LorriFen.Widgets.WebService.DataService/bin/Debug/net48/LorriFen.Widgets.WebService.DataService.exe
 
 # stop the process group whose id is in the file, and wait until its leader is gone
 stop_group() {
@@ -60,9 +60,9 @@ start() {
         DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
     fi
 
-    dotnet build -v q -nologo 002_CountWidgetWeb/CountWidgetWeb.csproj >"$run/build.log"
+    dotnet build -v q -nologo CountWidgetWeb/CountWidgetWeb.csproj >"$run/build.log"
     dotnet build -v q -nologo stubs/LicenseIT/LicenseIT.csproj >>"$run/build.log"
-    dotnet build -v q -nologo 010_LorriFenWidgetsWebServiceDataSer/LorriFen.Widgets.WebService.DataService.csproj >>"$run/build.log"
+    dotnet build -v q -nologo LorriFen.Widgets.WebService.DataService/LorriFen.Widgets.WebService.DataService.csproj >>"$run/build.log"
 
     # the database: loaded once, kept on later starts
     if command -v pg_ctlcluster >/dev/null && pg_lsclusters -h 2>/dev/null | grep -q '^15 \+main '; then

@@ -1,4 +1,4 @@
-// Stand-in for AjaxControlToolkit (not served by NuGet here): only the members that 002 and 012
+// Stand-in for AjaxControlToolkit (not served by NuGet here): only the members that CountWidgetWeb and LorriFen.Web.Controls
 // use, rendering plain HTML and a short script instead of the toolkit's client scripts.
 using System;
 using System.Linq;

@@ -1,5 +1,5 @@
 // Stand-in for the LicenseIT licence server (a remote WCF service of another vendor, not available here).
-// It serves the contract of the 011 proxy (CountWidgetWeb.LicenseITOnline.ILicenseITWebService) on this
+// It serves the contract of the LicenseITOnline proxy (CountWidgetWeb.LicenseITOnline.ILicenseITWebService) on this
 // machine over WSHttpBinding without security and refuses every request with a fault: it issues,
 // validates and activates no licence.
 // Start: mono LicenseIT.exe [address]   (default http://127.0.0.1:2121/LicenseITWebService)

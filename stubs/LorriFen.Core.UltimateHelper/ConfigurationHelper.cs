@@ -1,5 +1,5 @@
 // Stand-in for the maker's LorriFen.Core.UltimateHelper library (not served anywhere): only the
-// members that 002 and 008 call, written from their callers. Encrypted settings are decrypted by
+// members that CountWidgetWeb and MessageCaster call, written from their callers. Encrypted settings are decrypted by
 // LorriFen.SecurityLibrary's CryptographyManager.
 using System.Configuration;
 using LorriFen.SecurityLibrary.Util;

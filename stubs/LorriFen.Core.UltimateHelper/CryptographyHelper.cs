@@ -1,5 +1,5 @@
 // Stand-in for the maker's LorriFen.Core.UltimateHelper library (not served anywhere): only the
-// members that 002 and 008 call, written from their callers. Decryption is handed on to
+// members that CountWidgetWeb and MessageCaster call, written from their callers. Decryption is handed on to
 // LorriFen.SecurityLibrary's CryptographyManager.
 using LorriFen.SecurityLibrary.Util;
 

@@ -1,5 +1,5 @@
 // Stand-in for the maker's LorriFen.Core.UltimateHelper library (not served anywhere): only the
-// members that 002 and 008 call, written from their callers.
+// members that CountWidgetWeb and MessageCaster call, written from their callers.
 using System.Web.UI;
 
 namespace LorriFen.Core.UltimateHelper

@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.ApplicationBlocks.Data.SqlHelper (the Data Access Application Block), which is
 // not served here. SQL Server cannot be had either, so it runs the named procedure on PostgreSQL through
 // Npgsql: each SqlParameter becomes an NpgsqlParameter of the same name without '@', and with
-// CommandType.StoredProcedure Npgsql calls the function of that name (see sql/schema.sql in 003).
+// CommandType.StoredProcedure Npgsql calls the function of that name (see DataAccessComponent/sql/schema.sql).
 // Only the members DataHelper and DataConnector call are here.
 using System;
 using System.Data;

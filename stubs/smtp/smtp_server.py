@@ -1,5 +1,5 @@
 #!/usr/bin/python3
-# SMTP stand-in: the mail server that 008 MessageCaster sends through (EmailAccount.MailServer).
+# SMTP stand-in: the mail server that MessageCaster sends through (EmailAccount.MailServer).
 # Debian's python3-aiosmtpd with SMTP AUTH (LOGIN, PLAIN) allowed without TLS for one user name
 # and password; every message it accepts is stored as a file in MAILDIR/new.
 # usage: /usr/bin/python3 stubs/smtp/smtp_server.py HOST:PORT USER PASSWORD MAILDIR

@@ -110,7 +110,7 @@ namespace CountWidget.Tests.Gateway
         {
             Page page = NewPage(NewSite(NewCompany().CompanyID), 5);
 
-            // As 006 CountWidgetService increments: a fresh Page with the flag and the identity.
+            // As CountWidgetService increments: a fresh Page with the flag and the identity.
             Page increment = new Page();
             increment.IncrementCount = true;
             increment.UpdateIdentity(page.PageID);

@@ -45,8 +45,8 @@ namespace CountWidget.Tests.MessageCaster
     [CollectionDefinition("MessageCaster", DisableParallelization = true)]
     public class MessageCasterCollection : ICollectionFixture<SmtpStandIn> { }
 
-    // MainForm as 008 runs it (needs an X display: scripts/test.sh runs the tests under xvfb-run),
-    // against the database scripts/db.sh loads; messages are queued through 007's service class.
+    // MainForm as MessageCaster runs it (needs an X display: scripts/test.sh runs the tests under xvfb-run),
+    // against the database scripts/db.sh loads; messages are queued through OutBoxWidgetService.
     [Collection("MessageCaster")]
     public class MessageCasterTests
     {
@@ -103,7 +103,7 @@ namespace CountWidget.Tests.MessageCaster
         [Fact]
         public void OverTheAccountLimitIsCancelled_AFailedSendCountsAttemptsAndIsCancelledAtThree()
         {
-            // queued to a subscriber list, which 007 does not hold to the limit
+            // queued to a subscriber list, which OutBoxWidgetService does not hold to the limit
             Company full = NewCompany(5, 5);
             OutBoxService service = new OutBoxService();
             SubscriberList list = service.AddSubscriberList(new SubscriberList { CompanyID = full.CompanyID, LicenseKey = full.LicenseKey, SubscriberListName = "List " + tag });

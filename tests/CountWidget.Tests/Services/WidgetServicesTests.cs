@@ -17,7 +17,7 @@ using StorageService = LorriFen.Widgets.StorageWidget.StorageWidgetService.Stora
 
 namespace CountWidget.Tests.Services
 {
-    // The services hosted as 010 hosts them (a ServiceHost over the singleton, WSHttpBinding with
+    // The services hosted as the DataService hosts them (a ServiceHost over the singleton, WSHttpBinding with
     // SecurityMode.None), on a free local port, against the database scripts/db.sh loads.
     public class WidgetServicesTests
     {
@@ -76,7 +76,7 @@ namespace CountWidget.Tests.Services
             Widget widget = new Widget { CompanyID = company.CompanyID, SiteID = site.SiteID, PageID = page.PageID, Name = "W " + tag, TotalCount = 41, Active = true };
             Assert.True(gateway.SaveWidget(ref widget));
 
-            // through the 015 proxy, whose parameter incrementCounter must reach 006's incrementCount
+            // through the CountWidgetWeb.CountWidgetService proxy, whose parameter incrementCounter must reach CountWidgetService's incrementCount
             CallHosted(new CountService(), typeof(ICountWidgetService), (binding, address) =>
             {
                 CountWidgetServiceClient client = new CountWidgetServiceClient(binding, address);

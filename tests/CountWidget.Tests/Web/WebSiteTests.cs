@@ -147,10 +147,10 @@ namespace CountWidget.Tests.Web
             Widget widget = new Widget { SiteID = site.SiteID, PageID = page.PageID };
             Assert.True(gateway.SaveWidget(ref widget));
 
-            // the control runs with the site's Web.config, whose endpoint reaches the count service 010 hosts
+            // the control runs with the site's Web.config, whose endpoint reaches the count service the DataService hosts
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "CountWidget.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            AppDomain domain = AppDomain.CreateDomain("site", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(root, "002_CountWidgetWeb/src/Web.config") });
+            AppDomain domain = AppDomain.CreateDomain("site", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(root, "CountWidgetWeb/src/Web.config") });
             try
             {
                 WidgetInSite inSite = (WidgetInSite) domain.CreateInstanceAndUnwrap(typeof(WidgetInSite).Assembly.FullName, typeof(WidgetInSite).FullName);

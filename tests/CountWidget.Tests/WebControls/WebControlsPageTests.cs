@@ -5,7 +5,7 @@ using Xunit;
 namespace CountWidget.Tests.WebControls
 {
     /// <summary>
-    /// 012's controls on a page: the rules the site's Join, Reports, editors and login box rest on.
+    /// LorriFen.Web.Controls on a page: the rules the site's Join, Reports, editors and login box rest on.
     /// </summary>
     public class WebControlsPageTests : IClassFixture<WebControlsSite>
     {

@@ -9,7 +9,7 @@ namespace CountWidget.Tests.WebControls
 {
     /// <summary>
     /// An ASP.NET application in this process (its own AppDomain, as a web server runs it) serving
-    /// one test page that holds 012's controls, so that they load their embedded markup with
+    /// one test page that holds the LorriFen.Web.Controls, so that they load their embedded markup with
     /// Page.ParseControl and answer postbacks as on the site.
     /// </summary>
     public class WebControlsSite : IDisposable
