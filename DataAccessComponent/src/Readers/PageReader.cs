@@ -12,27 +12,27 @@ namespace DataAccessComponent.DataManager.Readers
         public static Page Load(DataRow dataRow)
         {
             Page page = new Page();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
-            int num7 = 6;
-            int num8 = 7;
-            int num9 = 8;
+            const int COL_ACTIVE = 0;
+            const int COL_COMPANYID = 1;
+            const int COL_MONTHCOUNT = 2;
+            const int COL_NAME = 3;
+            const int COL_ID = 4;
+            const int COL_PAGEURL = 5;
+            const int COL_SITEID = 6;
+            const int COL_TOTALCOUNT = 7;
+            const int COL_YEARCOUNT = 8;
             // On failure the object is returned half filled, never null.
             try
             {
-                page.Active = DataHelper.ParseBoolean(dataRow.ItemArray[num], false);
-                page.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[num2], 0);
-                page.MonthCount = DataHelper.ParseInteger(dataRow.ItemArray[num3], 0);
-                page.Name = DataHelper.ParseString(dataRow.ItemArray[num4]);
-                page.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num5], 0));
-                page.PageUrl = DataHelper.ParseString(dataRow.ItemArray[num6]);
-                page.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[num7], 0);
-                page.TotalCount = DataHelper.ParseInteger(dataRow.ItemArray[num8], 0);
-                page.YearCount = DataHelper.ParseInteger(dataRow.ItemArray[num9], 0);
+                page.Active = DataHelper.ParseBoolean(dataRow.ItemArray[COL_ACTIVE], false);
+                page.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COMPANYID], 0);
+                page.MonthCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_MONTHCOUNT], 0);
+                page.Name = DataHelper.ParseString(dataRow.ItemArray[COL_NAME]);
+                page.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                page.PageUrl = DataHelper.ParseString(dataRow.ItemArray[COL_PAGEURL]);
+                page.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[COL_SITEID], 0);
+                page.TotalCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_TOTALCOUNT], 0);
+                page.YearCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_YEARCOUNT], 0);
                 return page;
             }
             catch

@@ -12,33 +12,33 @@ namespace DataAccessComponent.DataManager.Readers
         public static RecordSetList Load(DataRow dataRow)
         {
             RecordSetList list = new RecordSetList();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
-            int num7 = 6;
-            int num8 = 7;
-            int num9 = 8;
-            int num10 = 9;
-            int num11 = 10;
+            const int COL_COMPANYID = 0;
+            const int COL_ISSCHEMA = 1;
+            const int COL_LISTORDER = 2;
+            const int COL_PARENTRECORDSETID = 3;
+            const int COL_RECORDSETID = 4;
+            const int COL_ID = 5;
+            const int COL_RECORDSETLISTNAME = 6;
+            const int COL_RECORDSETLISTTAG = 7;
+            const int COL_SITEID = 8;
+            const int COL_TARGETRECORDSETID = 9;
+            const int COL_USERID = 10;
             // A failure keeps the fields set so far; later ones stay at their defaults.
             try
             {
-                list.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[num], 0);
-                list.IsSchema = DataHelper.ParseBoolean(dataRow.ItemArray[num2], false);
-                list.ListOrder = DataHelper.ParseInteger(dataRow.ItemArray[num3], 0);
-                list.ParentRecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[num4], 0);
-                list.RecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[num5], 0);
-                list.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num6], 0));
-                list.RecordSetListName = DataHelper.ParseString(dataRow.ItemArray[num7]);
+                list.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COMPANYID], 0);
+                list.IsSchema = DataHelper.ParseBoolean(dataRow.ItemArray[COL_ISSCHEMA], false);
+                list.ListOrder = DataHelper.ParseInteger(dataRow.ItemArray[COL_LISTORDER], 0);
+                list.ParentRecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[COL_PARENTRECORDSETID], 0);
+                list.RecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[COL_RECORDSETID], 0);
+                list.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                list.RecordSetListName = DataHelper.ParseString(dataRow.ItemArray[COL_RECORDSETLISTNAME]);
                 // The Guid is read from position 7. Whatever ParseGuid returns for an unreadable
                 // value is stored as is.
-                list.RecordSetListTag = DataHelper.ParseGuid(dataRow.ItemArray[num8]);
-                list.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[num9], 0);
-                list.TargetRecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[num10], 0);
-                list.UserID = DataHelper.ParseInteger(dataRow.ItemArray[num11], 0);
+                list.RecordSetListTag = DataHelper.ParseGuid(dataRow.ItemArray[COL_RECORDSETLISTTAG]);
+                list.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[COL_SITEID], 0);
+                list.TargetRecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[COL_TARGETRECORDSETID], 0);
+                list.UserID = DataHelper.ParseInteger(dataRow.ItemArray[COL_USERID], 0);
                 return list;
             }
             catch

@@ -12,35 +12,35 @@ namespace DataAccessComponent.DataManager.Readers
         public static RecordSet Load(DataRow dataRow)
         {
             RecordSet set = new RecordSet();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
-            int num7 = 6;
-            int num8 = 7;
-            int num9 = 8;
-            int num10 = 9;
-            int num11 = 10;
-            int num12 = 11;
+            const int COL_COMPANYID = 0;
+            const int COL_ISSCHEMA = 1;
+            const int COL_NAME = 2;
+            const int COL_PARENTRECORDSETID = 3;
+            const int COL_ID = 4;
+            const int COL_RECORDSETLISTID = 5;
+            const int COL_RECORDSETTAG = 6;
+            const int COL_SITEID = 7;
+            const int COL_TABLENAME = 8;
+            const int COL_TIMESTAMP = 9;
+            const int COL_USERID = 10;
+            const int COL_VIEWNAME = 11;
             // Any step that throws leaves the remaining fields at their defaults, and the object
             // is still returned.
             try
             {
-                set.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[num], 0);
-                set.IsSchema = DataHelper.ParseBoolean(dataRow.ItemArray[num2], false);
-                set.Name = DataHelper.ParseString(dataRow.ItemArray[num3]);
-                set.ParentRecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[num4], 0);
-                set.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num5], 0));
-                set.RecordSetListID = DataHelper.ParseInteger(dataRow.ItemArray[num6], 0);
-                set.RecordSetTag = DataHelper.ParseGuid(dataRow.ItemArray[num7]);
-                set.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[num8], 0);
-                set.TableName = DataHelper.ParseString(dataRow.ItemArray[num9]);
+                set.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COMPANYID], 0);
+                set.IsSchema = DataHelper.ParseBoolean(dataRow.ItemArray[COL_ISSCHEMA], false);
+                set.Name = DataHelper.ParseString(dataRow.ItemArray[COL_NAME]);
+                set.ParentRecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[COL_PARENTRECORDSETID], 0);
+                set.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                set.RecordSetListID = DataHelper.ParseInteger(dataRow.ItemArray[COL_RECORDSETLISTID], 0);
+                set.RecordSetTag = DataHelper.ParseGuid(dataRow.ItemArray[COL_RECORDSETTAG]);
+                set.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[COL_SITEID], 0);
+                set.TableName = DataHelper.ParseString(dataRow.ItemArray[COL_TABLENAME]);
                 // TimeStamp is read as a date by ParseDate, not as a row-version value.
-                set.TimeStamp = DataHelper.ParseDate(dataRow.ItemArray[num10]);
-                set.UserID = DataHelper.ParseInteger(dataRow.ItemArray[num11], 0);
-                set.ViewName = DataHelper.ParseString(dataRow.ItemArray[num12]);
+                set.TimeStamp = DataHelper.ParseDate(dataRow.ItemArray[COL_TIMESTAMP]);
+                set.UserID = DataHelper.ParseInteger(dataRow.ItemArray[COL_USERID], 0);
+                set.ViewName = DataHelper.ParseString(dataRow.ItemArray[COL_VIEWNAME]);
                 return set;
             }
             catch

@@ -12,25 +12,25 @@ namespace DataAccessComponent.DataManager.Readers
         public static Site Load(DataRow dataRow)
         {
             Site site = new Site();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
-            int num7 = 6;
-            int num8 = 7;
+            const int COL_ACTIVE = 0;
+            const int COL_COMPANYID = 1;
+            const int COL_MONTHCOUNT = 2;
+            const int COL_ID = 3;
+            const int COL_SITENAME = 4;
+            const int COL_SITEURL = 5;
+            const int COL_TOTALCOUNT = 6;
+            const int COL_YEARCOUNT = 7;
             // A partial object is returned on failure, never null.
             try
             {
-                site.Active = DataHelper.ParseBoolean(dataRow.ItemArray[num], false);
-                site.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[num2], 0);
-                site.MonthCount = DataHelper.ParseInteger(dataRow.ItemArray[num3], 0);
-                site.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num4], 0));
-                site.SiteName = DataHelper.ParseString(dataRow.ItemArray[num5]);
-                site.SiteUrl = DataHelper.ParseString(dataRow.ItemArray[num6]);
-                site.TotalCount = DataHelper.ParseInteger(dataRow.ItemArray[num7], 0);
-                site.YearCount = DataHelper.ParseInteger(dataRow.ItemArray[num8], 0);
+                site.Active = DataHelper.ParseBoolean(dataRow.ItemArray[COL_ACTIVE], false);
+                site.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COMPANYID], 0);
+                site.MonthCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_MONTHCOUNT], 0);
+                site.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                site.SiteName = DataHelper.ParseString(dataRow.ItemArray[COL_SITENAME]);
+                site.SiteUrl = DataHelper.ParseString(dataRow.ItemArray[COL_SITEURL]);
+                site.TotalCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_TOTALCOUNT], 0);
+                site.YearCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_YEARCOUNT], 0);
                 return site;
             }
             catch

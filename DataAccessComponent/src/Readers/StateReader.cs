@@ -12,16 +12,16 @@ namespace DataAccessComponent.DataManager.Readers
         public static State Load(DataRow dataRow)
         {
             State state = new State();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
+            const int COL_COUNTRYID = 0;
+            const int COL_STATECODE = 1;
+            const int COL_ID = 2;
+            const int COL_STATENAME = 3;
             try
             {
-                state.CountryID = DataHelper.ParseInteger(dataRow.ItemArray[num], 0);
-                state.StateCode = DataHelper.ParseString(dataRow.ItemArray[num2]);
-                state.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num3], 0));
-                state.StateName = DataHelper.ParseString(dataRow.ItemArray[num4]);
+                state.CountryID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COUNTRYID], 0);
+                state.StateCode = DataHelper.ParseString(dataRow.ItemArray[COL_STATECODE]);
+                state.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                state.StateName = DataHelper.ParseString(dataRow.ItemArray[COL_STATENAME]);
                 return state;
             }
             catch

@@ -12,24 +12,24 @@ namespace DataAccessComponent.DataManager.Readers
         public static SubscriberListDetail Load(DataRow dataRow)
         {
             SubscriberListDetail detail = new SubscriberListDetail();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
-            int num7 = 6;
+            const int COL_COMPANYID = 0;
+            const int COL_CREATEDDATE = 1;
+            const int COL_SITEID = 2;
+            const int COL_ID = 3;
+            const int COL_SUBSCRIBERLISTID = 4;
+            const int COL_TOEMAIL = 5;
+            const int COL_TONAME = 6;
             // Whatever was assigned before a failure stays; later fields keep constructor
             // defaults.
             try
             {
-                detail.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[num], 0);
-                detail.CreatedDate = DataHelper.ParseDate(dataRow.ItemArray[num2]);
-                detail.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[num3], 0);
-                detail.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num4], 0));
-                detail.SubscriberListID = DataHelper.ParseInteger(dataRow.ItemArray[num5], 0);
-                detail.ToEmail = DataHelper.ParseString(dataRow.ItemArray[num6]);
-                detail.ToName = DataHelper.ParseString(dataRow.ItemArray[num7]);
+                detail.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COMPANYID], 0);
+                detail.CreatedDate = DataHelper.ParseDate(dataRow.ItemArray[COL_CREATEDDATE]);
+                detail.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[COL_SITEID], 0);
+                detail.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                detail.SubscriberListID = DataHelper.ParseInteger(dataRow.ItemArray[COL_SUBSCRIBERLISTID], 0);
+                detail.ToEmail = DataHelper.ParseString(dataRow.ItemArray[COL_TOEMAIL]);
+                detail.ToName = DataHelper.ParseString(dataRow.ItemArray[COL_TONAME]);
                 return detail;
             }
             catch

@@ -12,21 +12,21 @@ namespace DataAccessComponent.DataManager.Readers
         public static SubscriberList Load(DataRow dataRow)
         {
             SubscriberList list = new SubscriberList();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
+            const int COL_COMPANYID = 0;
+            const int COL_DATEMODIFIED = 1;
+            const int COL_EMAILACCOUNTID = 2;
+            const int COL_SITEID = 3;
+            const int COL_ID = 4;
+            const int COL_SUBSCRIBERLISTNAME = 5;
             // On failure the partly filled object is returned, not null.
             try
             {
-                list.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[num], 0);
-                list.DateModified = DataHelper.ParseDate(dataRow.ItemArray[num2]);
-                list.EmailAccountID = DataHelper.ParseInteger(dataRow.ItemArray[num3], 0);
-                list.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[num4], 0);
-                list.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num5], 0));
-                list.SubscriberListName = DataHelper.ParseString(dataRow.ItemArray[num6]);
+                list.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COMPANYID], 0);
+                list.DateModified = DataHelper.ParseDate(dataRow.ItemArray[COL_DATEMODIFIED]);
+                list.EmailAccountID = DataHelper.ParseInteger(dataRow.ItemArray[COL_EMAILACCOUNTID], 0);
+                list.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[COL_SITEID], 0);
+                list.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                list.SubscriberListName = DataHelper.ParseString(dataRow.ItemArray[COL_SUBSCRIBERLISTNAME]);
                 return list;
             }
             catch

@@ -12,25 +12,25 @@ namespace DataAccessComponent.DataManager.Readers
         public static TextField Load(DataRow dataRow)
         {
             TextField field = new TextField();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
-            int num7 = 6;
+            const int COL_DATETYPE = 0;
+            const int COL_DEFAULTVALUE = 1;
+            const int COL_ID = 2;
+            const int COL_FIELDNAME = 3;
+            const int COL_FIELDORDER = 4;
+            const int COL_FIELDVALUE = 5;
+            const int COL_RECORDSETID = 6;
             // A throwing step leaves later fields at their defaults, and the object is still
             // returned.
             try
             {
                 // Position 0 is read as an integer into DateType.
-                field.DateType = DataHelper.ParseInteger(dataRow.ItemArray[num], 0);
-                field.DefaultValue = DataHelper.ParseString(dataRow.ItemArray[num2]);
-                field.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num3], 0));
-                field.FieldName = DataHelper.ParseString(dataRow.ItemArray[num4]);
-                field.FieldOrder = DataHelper.ParseInteger(dataRow.ItemArray[num5], 0);
-                field.FieldValue = DataHelper.ParseString(dataRow.ItemArray[num6]);
-                field.RecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[num7], 0);
+                field.DateType = DataHelper.ParseInteger(dataRow.ItemArray[COL_DATETYPE], 0);
+                field.DefaultValue = DataHelper.ParseString(dataRow.ItemArray[COL_DEFAULTVALUE]);
+                field.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                field.FieldName = DataHelper.ParseString(dataRow.ItemArray[COL_FIELDNAME]);
+                field.FieldOrder = DataHelper.ParseInteger(dataRow.ItemArray[COL_FIELDORDER], 0);
+                field.FieldValue = DataHelper.ParseString(dataRow.ItemArray[COL_FIELDVALUE]);
+                field.RecordSetID = DataHelper.ParseInteger(dataRow.ItemArray[COL_RECORDSETID], 0);
                 return field;
             }
             catch

@@ -12,38 +12,38 @@ namespace DataAccessComponent.DataManager.Readers
         public static User Load(DataRow dataRow)
         {
             User user = new User();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
-            int num7 = 6;
-            int num8 = 7;
-            int num9 = 8;
-            int num10 = 9;
-            int num11 = 10;
-            int num12 = 11;
-            int num13 = 12;
-            int num14 = 13;
+            const int COL_ACTIVATED = 0;
+            const int COL_ADDRESSID = 1;
+            const int COL_COMPANYID = 2;
+            const int COL_COMPANYNAME = 3;
+            const int COL_CREATEDDATE = 4;
+            const int COL_EMAILADDRESS = 5;
+            const int COL_ISADMIN = 6;
+            const int COL_ISCOMPANY = 7;
+            const int COL_LOGINID = 8;
+            const int COL_NAME = 9;
+            const int COL_PHONE = 10;
+            const int COL_UNIQUEID = 11;
+            const int COL_ID = 12;
+            const int COL_USERNAME = 13;
             // If any field throws, the user is returned with only the earlier fields filled.
             // Callers relying on IsAdmin or UniqueID get their defaults in that case.
             try
             {
-                user.Activated = DataHelper.ParseBoolean(dataRow.ItemArray[num], false);
-                user.AddressID = DataHelper.ParseInteger(dataRow.ItemArray[num2], 0);
-                user.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[num3], 0);
-                user.CompanyName = DataHelper.ParseString(dataRow.ItemArray[num4]);
-                user.CreatedDate = DataHelper.ParseDate(dataRow.ItemArray[num5]);
-                user.EmailAddress = DataHelper.ParseString(dataRow.ItemArray[num6]);
-                user.IsAdmin = DataHelper.ParseBoolean(dataRow.ItemArray[num7], false);
-                user.IsCompany = DataHelper.ParseBoolean(dataRow.ItemArray[num8], false);
-                user.LoginID = DataHelper.ParseInteger(dataRow.ItemArray[num9], 0);
-                user.Name = DataHelper.ParseString(dataRow.ItemArray[num10]);
-                user.Phone = DataHelper.ParseString(dataRow.ItemArray[num11]);
-                user.UniqueID = DataHelper.ParseGuid(dataRow.ItemArray[num12]);
-                user.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num13], 0));
-                user.UserName = DataHelper.ParseString(dataRow.ItemArray[num14]);
+                user.Activated = DataHelper.ParseBoolean(dataRow.ItemArray[COL_ACTIVATED], false);
+                user.AddressID = DataHelper.ParseInteger(dataRow.ItemArray[COL_ADDRESSID], 0);
+                user.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COMPANYID], 0);
+                user.CompanyName = DataHelper.ParseString(dataRow.ItemArray[COL_COMPANYNAME]);
+                user.CreatedDate = DataHelper.ParseDate(dataRow.ItemArray[COL_CREATEDDATE]);
+                user.EmailAddress = DataHelper.ParseString(dataRow.ItemArray[COL_EMAILADDRESS]);
+                user.IsAdmin = DataHelper.ParseBoolean(dataRow.ItemArray[COL_ISADMIN], false);
+                user.IsCompany = DataHelper.ParseBoolean(dataRow.ItemArray[COL_ISCOMPANY], false);
+                user.LoginID = DataHelper.ParseInteger(dataRow.ItemArray[COL_LOGINID], 0);
+                user.Name = DataHelper.ParseString(dataRow.ItemArray[COL_NAME]);
+                user.Phone = DataHelper.ParseString(dataRow.ItemArray[COL_PHONE]);
+                user.UniqueID = DataHelper.ParseGuid(dataRow.ItemArray[COL_UNIQUEID]);
+                user.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                user.UserName = DataHelper.ParseString(dataRow.ItemArray[COL_USERNAME]);
                 return user;
             }
             catch

@@ -12,28 +12,28 @@ namespace DataAccessComponent.DataManager.Readers
         public static Widget Load(DataRow dataRow)
         {
             Widget widget = new Widget();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
-            int num7 = 6;
-            int num8 = 7;
-            int num9 = 8;
+            const int COL_ACTIVE = 0;
+            const int COL_COMPANYID = 1;
+            const int COL_MONTHCOUNT = 2;
+            const int COL_NAME = 3;
+            const int COL_PAGEID = 4;
+            const int COL_SITEID = 5;
+            const int COL_TOTALCOUNT = 6;
+            const int COL_ID = 7;
+            const int COL_YEARCOUNT = 8;
             // On failure the fields read so far are kept, and the object is returned rather than
             // null.
             try
             {
-                widget.Active = DataHelper.ParseBoolean(dataRow.ItemArray[num], false);
-                widget.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[num2], 0);
-                widget.MonthCount = DataHelper.ParseInteger(dataRow.ItemArray[num3], 0);
-                widget.Name = DataHelper.ParseString(dataRow.ItemArray[num4]);
-                widget.PageID = DataHelper.ParseInteger(dataRow.ItemArray[num5], 0);
-                widget.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[num6], 0);
-                widget.TotalCount = DataHelper.ParseInteger(dataRow.ItemArray[num7], 0);
-                widget.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[num8], 0));
-                widget.YearCount = DataHelper.ParseInteger(dataRow.ItemArray[num9], 0);
+                widget.Active = DataHelper.ParseBoolean(dataRow.ItemArray[COL_ACTIVE], false);
+                widget.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COMPANYID], 0);
+                widget.MonthCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_MONTHCOUNT], 0);
+                widget.Name = DataHelper.ParseString(dataRow.ItemArray[COL_NAME]);
+                widget.PageID = DataHelper.ParseInteger(dataRow.ItemArray[COL_PAGEID], 0);
+                widget.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[COL_SITEID], 0);
+                widget.TotalCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_TOTALCOUNT], 0);
+                widget.UpdateIdentity(DataHelper.ParseInteger(dataRow.ItemArray[COL_ID], 0));
+                widget.YearCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_YEARCOUNT], 0);
                 return widget;
             }
             catch

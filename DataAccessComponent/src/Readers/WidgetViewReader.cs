@@ -12,29 +12,29 @@ namespace DataAccessComponent.DataManager.Readers
         public static WidgetView Load(DataRow dataRow)
         {
             WidgetView view = new WidgetView();
-            int num = 0;
-            int num2 = 1;
-            int num3 = 2;
-            int num4 = 3;
-            int num5 = 4;
-            int num6 = 5;
-            int num7 = 6;
-            int num8 = 7;
-            int num9 = 8;
-            int num10 = 9;
+            const int COL_ACTIVE = 0;
+            const int COL_COMPANYID = 1;
+            const int COL_MONTHCOUNT = 2;
+            const int COL_NAME = 3;
+            const int COL_PAGEID = 4;
+            const int COL_PAGENAME = 5;
+            const int COL_SITEID = 6;
+            const int COL_TOTALCOUNT = 7;
+            const int COL_WIDGETID = 8;
+            const int COL_YEARCOUNT = 9;
             // A throwing step leaves later fields, such as the counts, at their defaults.
             try
             {
-                view.Active = DataHelper.ParseBoolean(dataRow.ItemArray[num], false);
-                view.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[num2], 0);
-                view.MonthCount = DataHelper.ParseInteger(dataRow.ItemArray[num3], 0);
-                view.Name = DataHelper.ParseString(dataRow.ItemArray[num4]);
-                view.PageID = DataHelper.ParseInteger(dataRow.ItemArray[num5], 0);
-                view.PageName = DataHelper.ParseString(dataRow.ItemArray[num6]);
-                view.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[num7], 0);
-                view.TotalCount = DataHelper.ParseInteger(dataRow.ItemArray[num8], 0);
-                view.WidgetID = DataHelper.ParseInteger(dataRow.ItemArray[num9], 0);
-                view.YearCount = DataHelper.ParseInteger(dataRow.ItemArray[num10], 0);
+                view.Active = DataHelper.ParseBoolean(dataRow.ItemArray[COL_ACTIVE], false);
+                view.CompanyID = DataHelper.ParseInteger(dataRow.ItemArray[COL_COMPANYID], 0);
+                view.MonthCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_MONTHCOUNT], 0);
+                view.Name = DataHelper.ParseString(dataRow.ItemArray[COL_NAME]);
+                view.PageID = DataHelper.ParseInteger(dataRow.ItemArray[COL_PAGEID], 0);
+                view.PageName = DataHelper.ParseString(dataRow.ItemArray[COL_PAGENAME]);
+                view.SiteID = DataHelper.ParseInteger(dataRow.ItemArray[COL_SITEID], 0);
+                view.TotalCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_TOTALCOUNT], 0);
+                view.WidgetID = DataHelper.ParseInteger(dataRow.ItemArray[COL_WIDGETID], 0);
+                view.YearCount = DataHelper.ParseInteger(dataRow.ItemArray[COL_YEARCOUNT], 0);
                 return view;
             }
             catch
