@@ -48,9 +48,9 @@ namespace ApplicationLogicComponent.Controllers
         {
             PolymorphicObjectCollection parameterObjects = new PolymorphicObjectCollection();
 
-            PolymorphicObject parameterTransactionPaymentObject = new PolymorphicObject();
-            parameterTransactionPaymentObject.ObjectValue = guidField;
-            parameterObjects.Add( parameterTransactionPaymentObject );
+            PolymorphicObject guidFieldParameter = new PolymorphicObject();
+            guidFieldParameter.ObjectValue = guidField;
+            parameterObjects.Add( guidFieldParameter );
             
             return parameterObjects;
         }

@@ -46,9 +46,9 @@ namespace ApplicationLogicComponent.Controllers
         {
             PolymorphicObjectCollection parameterObjects = new PolymorphicObjectCollection();
 
-            PolymorphicObject parameterTransactionPaymentObject = new PolymorphicObject();
-            parameterTransactionPaymentObject.ObjectValue = integerField;
-            parameterObjects.Add( parameterTransactionPaymentObject );
+            PolymorphicObject integerFieldParameter = new PolymorphicObject();
+            integerFieldParameter.ObjectValue = integerField;
+            parameterObjects.Add( integerFieldParameter );
             
             return parameterObjects;
         }

@@ -44,9 +44,9 @@ namespace ApplicationLogicComponent.Controllers
         {
             PolymorphicObjectCollection parameterObjects = new PolymorphicObjectCollection();
 
-            PolymorphicObject parameterTransactionPaymentObject = new PolymorphicObject();
-            parameterTransactionPaymentObject.ObjectValue = login;
-            parameterObjects.Add( parameterTransactionPaymentObject );
+            PolymorphicObject loginParameter = new PolymorphicObject();
+            loginParameter.ObjectValue = login;
+            parameterObjects.Add( loginParameter );
             
             return parameterObjects;
         }

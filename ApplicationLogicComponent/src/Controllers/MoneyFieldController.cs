@@ -45,9 +45,9 @@ namespace ApplicationLogicComponent.Controllers
         {
             PolymorphicObjectCollection parameterObjects = new PolymorphicObjectCollection();
 
-            PolymorphicObject parameterTransactionPaymentObject = new PolymorphicObject();
-            parameterTransactionPaymentObject.ObjectValue = moneyField;
-            parameterObjects.Add( parameterTransactionPaymentObject );
+            PolymorphicObject moneyFieldParameter = new PolymorphicObject();
+            moneyFieldParameter.ObjectValue = moneyField;
+            parameterObjects.Add( moneyFieldParameter );
             
             return parameterObjects;
         }
