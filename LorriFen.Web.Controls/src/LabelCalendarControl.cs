@@ -253,13 +253,13 @@ namespace LorriFen.Web.Controls
                     try
                     {
                         // Get the value in the text box
-                        string year = TextBox.Text;
+                        string dateText = TextBox.Text;
 
                         // if the value exists
-                        if(! String.IsNullOrEmpty(year))
+                        if(! String.IsNullOrEmpty(dateText))
                         {
                             // Create a date time object from the text
-                            selectedDate = Convert.ToDateTime(year);
+                            selectedDate = Convert.ToDateTime(dateText);
                         }
                     }
                     catch (Exception error)

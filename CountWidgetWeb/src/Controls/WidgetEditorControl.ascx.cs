@@ -179,7 +179,7 @@ namespace CountWidgetWeb.Controls
                 if (HasSelectedWidget)
                 {
                     // get the values
-                    widgetID = (int) SelectedWidget.WidgetID;
+                    widgetID = SelectedWidget.WidgetID;
                     name = SelectedWidget.Name;
                 }
 
@@ -766,10 +766,10 @@ namespace CountWidgetWeb.Controls
                     ISelectedObjectHost parentSelectObjectHost = null;
 
                     // Find the ancestor WidgetListEditor control
-                    string typeName = "WidgetListEditor";
+                    string controlID = "WidgetListEditor";
                     
                     // Try to cast the parent control to  an object of type ISelectedObjectHost
-                    parentSelectObjectHost = ParentControlHelper.GetParentUserControl(this, typeName) as ISelectedObjectHost;
+                    parentSelectObjectHost = ParentControlHelper.GetParentUserControl(this, controlID) as ISelectedObjectHost;
 
                     // return value
                     return parentSelectObjectHost;

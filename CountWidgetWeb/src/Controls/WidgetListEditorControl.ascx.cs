@@ -713,13 +713,13 @@ namespace CountWidgetWeb.Controls
             protected void OnWidgetSelected(object sender, EventArgs e)
             {
                 // default
-                string seriesIdText = "";
+                string widgetIdText = "";
                 // Holds the WidgetID parsed from the selected item's value, which DisplayWidgets
                 // set. With no selected item or an empty value nothing is looked up. With an ID of
                 // zero or less SelectedWidget keeps its previous value. While Editing is true the
                 // buttons stay disabled. DeleteText names the widget so the confirm prompt shows
                 // which one will go.
-                int seriesID = 0;
+                int widgetID = 0;
                 
                 // Get the selected ListItem
                 System.Web.UI.WebControls.ListItem listItem = this.WidgetsListBox.SelectedItem;
@@ -728,23 +728,23 @@ namespace CountWidgetWeb.Controls
                 if ((listItem != null) && (!String.IsNullOrEmpty(listItem.Value)))
                 {
                     // Get the widgetID
-                    seriesIdText = listItem.Value;
+                    widgetIdText = listItem.Value;
                 }
 
-                // if SeriesID exists
-                if (!String.IsNullOrEmpty(seriesIdText))
+                // if WidgetID exists
+                if (!String.IsNullOrEmpty(widgetIdText))
                 {
                     // use helper method
-                    seriesID = NumericHelper.ParseInteger(seriesIdText, 0, -1);
+                    widgetID = NumericHelper.ParseInteger(widgetIdText, 0, -1);
 
-                    // if seriesID is valid
-                    if (seriesID > 0)
+                    // if widgetID is valid
+                    if (widgetID > 0)
                     {
                         // Locals
                         Gateway gateWay = new Gateway();
 
-                        // Find the Widget by seriesID
-                        Widget widget = gateWay.FindWidget(seriesID);
+                        // Find the Widget by widgetID
+                        Widget widget = gateWay.FindWidget(widgetID);
 
                         // Set the property
                         this.SelectedWidget = widget;
