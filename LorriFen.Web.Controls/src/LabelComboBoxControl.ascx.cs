@@ -39,7 +39,7 @@ namespace LorriFen.Web.Controls
                 if (this.HasOnSelectedIndexChangedEvent)
                 {
                     // notify the parent
-                    this.OnSelectedIndexChangedEvent((ListItem) ComboBox.SelectedItem);
+                    this.OnSelectedIndexChangedEvent(ComboBox.SelectedItem);
                 }
             }
            #endregion
