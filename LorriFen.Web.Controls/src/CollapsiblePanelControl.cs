@@ -724,7 +724,6 @@ namespace LorriFen.Web.Controls
             /// <summary>
             /// Backing field for ExpandButtonClickHandler.
             /// </summary>
-            [NonSerialized]
             private ExpandButtonClickHandler clickHandler;
             #endregion
      

@@ -52,10 +52,6 @@ namespace LorriFen.Web.Controls
             {
                 // need postback
                 ComboBox.AutoPostBack = true;
-
-                // Create the event handler
-                ComboBox.SelectedIndexChanged -= new System.EventHandler(ComboBoxSelectedIndexChanged);
-                ComboBox.SelectedIndexChanged += new System.EventHandler(ComboBoxSelectedIndexChanged);
             }
             #endregion
 
