@@ -170,7 +170,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception( "The database connection is not available." );
+					throw new Exception( "The parameter is not a BooleanField." );
 				}
 			}
 			else
@@ -211,7 +211,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception( "The database connection is not available." );
+					throw new Exception( "The parameter is not a BooleanField." );
 				}
 			}
 			else
@@ -265,7 +265,7 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 					else
 					{
-						throw new Exception( "The database connection is not available." );
+						throw new Exception( "The update procedure could not be built." );
 					}
 				}
 			}

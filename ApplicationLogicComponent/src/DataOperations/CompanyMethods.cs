@@ -167,7 +167,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception( "The database connection is not available." );
+					throw new Exception( "The parameter is not a Company." );
 				}
 			}
 			else
@@ -208,7 +208,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception( "The database connection is not available." );
+					throw new Exception( "The parameter is not a Company." );
 				}
 			}
 			else
@@ -262,7 +262,7 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 					else
 					{
-						throw new Exception( "The database connection is not available." );
+						throw new Exception( "The update procedure could not be built." );
 					}
 				}
 			}

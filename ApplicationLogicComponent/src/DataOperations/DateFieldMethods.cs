@@ -100,7 +100,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a DateField.");
 				}
 			}
 			else
@@ -145,7 +145,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a DateField.");
 				}
 			}
 			else
@@ -195,7 +195,7 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 					else
 					{
-						throw new Exception("The database connection is not available.");
+						throw new Exception("The update procedure could not be built.");
 					}
 				}
 			}

@@ -181,7 +181,7 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 				}
 				else
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a GuidField.");
 			}
 			else
 				throw new Exception("The database connection is not available.");
@@ -224,7 +224,7 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 				}
 				else
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a GuidField.");
 			}
 			else
 				throw new Exception("The database connection is not available.");
@@ -271,7 +271,7 @@ namespace ApplicationLogicComponent.DataOperations
 							returnValues.Boolean.Value = NullableBooleanEnum.False;
 					}
 					else
-						throw new Exception("The database connection is not available.");
+						throw new Exception("The update procedure could not be built.");
 				}
 			}
 			else

@@ -182,7 +182,7 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 				}
 				else
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a Login.");
 			}
 			else
 				throw new Exception("The database connection is not available.");
@@ -225,7 +225,7 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 				}
 				else
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a Login.");
 			}
 			else
 				throw new Exception("The database connection is not available.");
@@ -272,7 +272,7 @@ namespace ApplicationLogicComponent.DataOperations
 							returnValues.Boolean.Value = NullableBooleanEnum.False;
 					}
 					else
-						throw new Exception("The database connection is not available.");
+						throw new Exception("The update procedure could not be built.");
 				}
 			}
 			else

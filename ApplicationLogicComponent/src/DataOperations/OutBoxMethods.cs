@@ -151,8 +151,8 @@ namespace ApplicationLogicComponent.DataOperations
 			if(dataConnector != null && dataConnector.Connected)
 			{
 				FindOutBoxStoredProcedure cmd = null;
-				// The "else" below pairs with this type test, so a wrong-typed parameter raises the
-				// connection-unavailable message; a missing connector throws it from the outer "else".
+				// The "else" below pairs with this type test, so a wrong-typed parameter says so;
+				// a missing connector throws the connection message from the outer "else".
 				if(parameters[0].ObjectValue as OutBox != null)
 				{
 					outBox = (OutBox)parameters[0].ObjectValue;
@@ -173,7 +173,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not an OutBox.");
 				}
 			}
 			else
@@ -219,7 +219,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not an OutBox.");
 				}
 			}
 			else
@@ -272,7 +272,7 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 					else
 					{
-						throw new Exception("The database connection is not available.");
+						throw new Exception("The update procedure could not be built.");
 					}
 				}
 			}

@@ -146,8 +146,8 @@ namespace ApplicationLogicComponent.DataOperations
 			if(dataConnector != null && dataConnector.Connected)
 			{
 				FindPageStoredProcedure cmd = null;
-				// The "else" below pairs with this type test, so a wrong-typed parameter throws
-				// the connection message; a missing connector throws it from the outer "else".
+				// The "else" below pairs with this type test, so a wrong-typed parameter says so;
+				// a missing connector throws the connection message from the outer "else".
 				if(parameters[0].ObjectValue as Page != null)
 				{
 					page = (Page)parameters[0].ObjectValue;
@@ -168,7 +168,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a Page.");
 				}
 			}
 			else
@@ -212,7 +212,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a Page.");
 				}
 			}
 			else
@@ -267,7 +267,7 @@ namespace ApplicationLogicComponent.DataOperations
 					}
 					else
 					{
-						throw new Exception("The database connection is not available.");
+						throw new Exception("The update procedure could not be built.");
 					}
 				}
 			}

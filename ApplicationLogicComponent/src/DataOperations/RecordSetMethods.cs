@@ -161,7 +161,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new System.Exception("The database connection is not available.");
+                    throw new System.Exception("The parameter is not a RecordSet.");
                 }
             }
             else
@@ -201,7 +201,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new System.Exception("The database connection is not available.");
+                    throw new System.Exception("The parameter is not a RecordSet.");
                 }
             }
             else
@@ -248,7 +248,7 @@ namespace ApplicationLogicComponent.DataOperations
                     }
                     else
                     {
-                        throw new System.Exception("The database connection is not available.");
+                        throw new System.Exception("The update procedure could not be built.");
                     }
                 }
             }

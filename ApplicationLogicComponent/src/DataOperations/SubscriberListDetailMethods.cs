@@ -165,7 +165,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new System.Exception("The database connection is not available.");
+                    throw new System.Exception("The parameter is not a SubscriberListDetail.");
                 }
             }
             else
@@ -205,7 +205,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new System.Exception("The database connection is not available.");
+                    throw new System.Exception("The parameter is not a SubscriberListDetail.");
                 }
             }
             else
@@ -252,7 +252,7 @@ namespace ApplicationLogicComponent.DataOperations
                     }
                     else
                     {
-                        throw new System.Exception("The database connection is not available.");
+                        throw new System.Exception("The update procedure could not be built.");
                     }
                 }
             }

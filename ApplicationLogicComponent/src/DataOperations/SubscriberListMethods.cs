@@ -196,7 +196,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new Exception("The database connection is not available.");
+                    throw new Exception("The parameter is not a SubscriberList.");
                 }
             }
             else
@@ -249,7 +249,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new Exception("The database connection is not available.");
+                    throw new Exception("The parameter is not a SubscriberList.");
                 }
             }
             else
@@ -315,7 +315,7 @@ namespace ApplicationLogicComponent.DataOperations
                     }
                     else
                     {
-                        throw new Exception("The database connection is not available.");
+                        throw new Exception("The update procedure could not be built.");
                     }
                 }
             }

@@ -195,7 +195,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new Exception("The database connection is not available.");
+                    throw new Exception("The parameter is not a TextField.");
                 }
             }
             else
@@ -248,7 +248,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new Exception("The database connection is not available.");
+                    throw new Exception("The parameter is not a TextField.");
                 }
             }
             else
@@ -313,7 +313,7 @@ namespace ApplicationLogicComponent.DataOperations
                     }
                     else
                     {
-                        throw new Exception("The database connection is not available.");
+                        throw new Exception("The update procedure could not be built.");
                     }
                 }
             }

@@ -146,7 +146,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a User.");
 				}
 			}
 			else
@@ -184,7 +184,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a User.");
 				}
 			}
 			else
@@ -232,7 +232,7 @@ namespace ApplicationLogicComponent.DataOperations
 				}
 				else
 				{
-					throw new Exception("The database connection is not available.");
+					throw new Exception("The parameter is not a User.");
 				}
 			}
 			else

@@ -194,7 +194,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new Exception("The database connection is not available.");
+                    throw new Exception("The parameter is not a Widget.");
                 }
             }
             else
@@ -247,7 +247,7 @@ namespace ApplicationLogicComponent.DataOperations
                 }
                 else
                 {
-                    throw new Exception("The database connection is not available.");
+                    throw new Exception("The parameter is not a Widget.");
                 }
             }
             else
@@ -312,7 +312,7 @@ namespace ApplicationLogicComponent.DataOperations
                     }
                     else
                     {
-                        throw new Exception("The database connection is not available.");
+                        throw new Exception("The update procedure could not be built.");
                     }
                 }
             }
