@@ -195,7 +195,7 @@ namespace ApplicationLogicComponent.DataOperations
 				InsertRecordSetListStoredProcedure cmd = null;
 				
 				// The "else" below fires for a wrong-typed parameter; a missing connector throws
-				// the same message.
+				// the connection message from the outer "else".
 				if(parameters[0].ObjectValue as RecordSetList != null)
 				{
 					recordSetList = (RecordSetList)parameters[0].ObjectValue;
